@@ -1,0 +1,29 @@
+using System.Text;
+using Imaging.SQL;
+
+namespace AquariumBrowser
+{
+    public partial class DBUpdater
+    {
+        public void Update_98()
+        {
+            StringBuilder SQLCreateDB = new StringBuilder(1024000);
+
+            // Checks for an English row marked as default before inserting, so a repeated run adds
+            // no second default entry. This needs the AquariumLanguages table from Update_97 to
+            // exist already.
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM AquariumLanguages WHERE langName = 'English' AND langDefault = 1)\n");
+            SQLCreateDB.Append("BEGIN\n");
+            SQLCreateDB.Append("INSERT INTO AquariumLanguages (langID, langName, langKey, langDefault, langStatus)\n");
+            SQLCreateDB.Append("VALUES (NEWID(), 'English', '', 1, 1)\n");
+            SQLCreateDB.Append("END\n");
+
+            dbConnection mUpgrader = new dbConnection();
+            // On failure UpdateError is set and version 98 is not recorded.
+            if (mUpgrader.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
+                UpdateError = true;
+            else
+                SetDBVersion("98");
+        }
+    }
+}

@@ -1,0 +1,827 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
+using System.Windows.Threading;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using AqControlLibrary;
+using Imaging.SQL;
+using Imaging.Utility;
+using Imaging.Utility.ImageMapLib;
+using Imaging.BITS;
+using System.IO;
+using System.Xml;
+using System.Diagnostics.CodeAnalysis;
+using DataLib;
+using AQ.Networking;
+using Imaging.Utility.Licensing;
+using System.Printing;
+using AQ.Utility.Resources;
+using AQ.Utility;
+using Google.Apis.Auth.OAuth2;
+using Google.Apis.Services;
+using Google.Apis.Upload;
+using Google.Apis.YouTube.v3;
+using Google.Apis.YouTube.v3.Data;
+using Microsoft.Threading.Tasks;
+using Playlist = Google.Apis.YouTube.v3.Data.Playlist;
+
+namespace AquariumBrowser
+{
+    public partial class Window1 : Window
+    {
+        /// <summary>
+        /// Plays the chosen playlist in a modal MediaControl window in presentation mode. The
+        /// playlist comes from the clicked menu item's Tag, or else from the playlist list
+        /// selection.
+        /// </summary>
+        public void PlayPlaylistFullscreen(object sender, RoutedEventArgs e)
+        {
+            string AllowPlay;
+
+            try
+            {
+                // The "AllowMoviePlay" INI value defaults to "1", so playback is allowed unless
+                // the setting is present and reads 0.
+                AllowPlay = _INI.IniReadValue("Aquarium", "AllowMoviePlay", "1");
+                
+                // A value that won't convert to a number throws into the empty catch below, so
+                // playback then goes ahead as if it were allowed.
+                if (Convert.ToInt64(AllowPlay)==0)
+                {
+                    string NoPlayText = _INI.IniReadValue("Aquarium", "FullNoPlayMovieText", "");
+                    // An INI text that is empty or only whitespace falls back to the resource
+                    // message.
+                    MessageBox.Show(NoPlayText.Trim().Length==0 ? Resource.AqCloudMsg.ToString() : NoPlayText);
+                    return;
+                }
+                
+            }
+            catch
+            { }
+
+            MoviesPresNoUI pl = new MoviesPresNoUI();
+            dbAquariumPlaylist dbPlaylist;
+            if(sender is MenuItem)
+            {
+                MenuItem mi = sender as MenuItem;
+                // With a menu item sender, the Tag is not null-checked, so a Tag that is not a
+                // dbAquariumPlaylist leaves dbPlaylist null and the next use of its ID throws.
+                dbPlaylist = mi.Tag as dbAquariumPlaylist;
+                
+            }
+            else
+            {
+                if (PlayListListView.SelectedItem == null)
+                    return;
+                dbPlaylist = (PlayListListView.SelectedItem as dbAquariumPlaylist);
+            }
+
+            pl.PlaylistID = dbPlaylist.ID;
+            pl.Search = SearchTextCombo.Text;
+            pl.DiagFilter = PresFilterD.Text;
+            pl.TreatFilter = PresFilterT.Text;
+            // The Load argument is true only when a search text is present, so the same filters
+            // give an unfiltered load when the search box is empty.
+            pl.Load(pl.Search != "");
+
+            // Only one player window is kept, so any earlier one is closed before a new one is
+            // made.
+            if (MyMedia != null)
+            {
+                MyMedia.Close();
+                MyMedia = null;
+            }
+            
+            MyMedia = new MediaControl(true);
+            MyMedia.Closed += new EventHandler(MyMedia_Closed);
+            MyMedia.Owner = this;
+            MyMedia.presentationModeON = true;
+
+            // The main window is disabled while ShowPlayList runs and re-enabled after it returns,
+            // so ShowPlayList is expected to block until playback ends.
+            this.IsEnabled = false;
+            MyMedia.ShowPlayList(pl);
+            this.IsEnabled = true;
+
+
+            
+        }
+
+
+
+        //-------------------------------------------------
+        //============================>>>>>>>>>>>>>>>>> MENU PLAYLIST
+
+        private void MenuItem_ContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            // Menu items are gathered here and removed after the loop, because the Items
+            // collection can't be changed while it is being enumerated.
+            Collection<object> Free = new Collection<object>();
+
+            dbAquariumPlaylist oPlaylist = null;
+            
+            bool isInt=false;
+            bool isShared = false;
+
+
+            if (PlayListListView.SelectedItem != null)
+                oPlaylist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+
+            if (oPlaylist != null)
+            {
+                isInt       = oPlaylist.IsInternalLibrary;                
+                // Whether the playlist is the patient-shared library is decided by its Description
+                // text, not by a flag.
+                isShared    = dbAquariumPlaylists.IsPatientSharesLibrary(oPlaylist.Description);
+
+            }
+            
+            bool hasInternal = false;
+            bool presHidden  = true;
+            bool hasMovie    = false;
+            // The all-of flags (presHidden, isFave, hasSounds, hasCCs, hasIntSound) start true and
+            // are ANDed over the selection. The any-of flags start false and are ORed. With
+            // nothing selected the all-of flags stay true, so for example the header reads
+            // "Unhide" and Delete Audio is enabled.
+            bool isFave      = true;
+            bool sel         = listBox3.SelectedItems.Count == 1;    //enable play from here option
+            bool hasSounds   = true;
+            bool hasCCs      = true;
+            bool hasIntSound = true;
+
+
+            if (listBox3.SelectedItems.Count > 0)
+            {
+
+                foreach (Presentation pres in listBox3.SelectedItems)
+                {
+                    if (pres != null)
+                    {
+
+                        hasInternal |= !pres.IsExternal;
+                        presHidden &= pres.IsHidden;
+                        isFave &= pres.IsFavorite;
+                        hasMovie |= (pres.MovieFile != "");
+                        string AudioFile = AudioFileName(pres.MediaFile, pres);
+                        // Sound counts only if the flag is set and the audio file really exists on
+                        // disk. One presentation without it disables Delete Audio for the whole
+                        // selection.
+                        hasSounds &= pres.HasSound && File.Exists(AudioFile);
+                        hasCCs &= pres.HasCaption;
+                        hasIntSound &= pres.HasInternalSound;
+                    }
+                }
+            }
+
+            ContextMenu menu = (sender as StackPanel).ContextMenu;
+
+            foreach (object item in menu.Items)
+            {
+                if (item is MenuItem)
+                {
+                    MenuItem mnu = item as MenuItem;
+                    
+                    if (mnu.Name == "PlayFromHereMenu")
+                    {   //Play From Here        
+                        mnu.IsEnabled = sel;
+                        if (isInt)
+                            mnu.Header = Resource.PlayLibFromHereMenu.ToString();
+                        else
+                            mnu.Header = Resource.PlayFromHereMenu.ToString();
+
+
+                    }
+
+                    if (mnu.Name == "ExportMenu")
+                    {   //Export                                                        
+                        // Export needs at least one internal or movie item, and is blocked
+                        // entirely when the "AQ_DisableExport" license feature is enabled.
+                        mnu.IsEnabled = (hasInternal || hasMovie) && !Imaging.Utility.Licensing.LicenseManager.Get().IsEnabled("AQ_DisableExport");
+                    }
+
+                    if (mnu.Name == "RemoveFromPlaylistMenu")
+                    {   //Remove From Playlist
+                        // In an internal library, Remove From Playlist is taken out of the menu
+                        // rather than disabled.
+                        if(isInt)
+                            Free.Add(item);
+                    }
+
+                    if (mnu.Name == "DeleteFromAqMenu")
+                    {   //Delete from Aquarium
+                        // Items can't be deleted from Aquarium if any selected item is internal.
+                        // In the same way, Cut below is refused only when an internal item is
+                        // selected inside an internal library.
+                        mnu.IsEnabled = !hasInternal;
+                    }
+
+                    if (mnu.Name == "CutMenu")
+                    {      
+                        mnu.IsEnabled = !isInt || !hasInternal;
+                    }
+
+                    if (mnu.Name == "HideMenu")
+                    {  // hideShow
+                        if (presHidden)
+                            mnu.Header = Resource.UnhideMenu.ToString();
+                        else
+                            mnu.Header = Resource.HideMenu.ToString();
+                    }
+                    
+                    if (mnu.Name == "RecordAudioMenu")
+                    {   // record audio                            
+                        mnu.IsEnabled = !hasIntSound;
+                    }
+
+                    if (mnu.Name == "AddWmaMovie")
+                    {   // add
+                        mnu.IsEnabled = !hasIntSound;
+                    }
+
+                    if (mnu.Name == "DeleteAudioMenu")
+                    {   //    delete audio                            
+                        mnu.IsEnabled = hasSounds;
+                    }
+
+                    if (mnu.Name == "DeleteCloseCaptionsMenu")
+                    {
+                        mnu.IsEnabled = hasCCs;
+                    }
+
+                    if (mnu.Name == "AddToPlaylistMenu")
+                    {                            
+                        // The submenu is rebuilt on every opening: the "add new" entry first, then
+                        // a separator, then the non-library playlists. The separator is added only
+                        // before the first playlist, when the count is still 1.
+                        mnu.Items.Clear();
+                        mnu.Items.Add(new MenuItem().Header = Resource.AddNewPlaylist);
+                        foreach (dbAquariumPlaylist playlist in PlayListListView.Items)
+                        {
+                            if (!playlist.IsInternalLibrary)
+                            {
+                                if (mnu.Items.Count == 1)
+                                    mnu.Items.Add(new Separator());
+                                mnu.Items.Add(playlist);
+                            }
+                        }
+                        // The count is at least 1 after the "add new" entry, so this never
+                        // disables the menu as written.
+                        if(mnu.Items.Count<1)
+                            mnu.IsEnabled = false;
+                        
+                    }
+                    
+                    
+                    if (mnu.Name == "AddToFavoritesMenu")
+                    {
+                        if (isFave)
+                            mnu.Header = Resource.RemoveFromFavoritesMenu.ToString();
+                        else
+                            mnu.Header = Resource.AddToFavoritesMenu.ToString();
+                    }
+
+                    if (mnu.Name == "AddToSharedMenu")
+                    {
+                        if (isShared)
+                            mnu.Header = Resource.RemoveFromSharedMenu.ToString();
+                        else
+                        {
+                            mnu.Header = Resource.AddToSharedMenu.ToString();
+                            // Adding to the shared library needs a selected patient. With no
+                            // patient ID the item is removed, while the "remove" form stays.
+                            if(AQSettings.PatientID=="")
+                                Free.Add(item);
+                        }
+                        // Enabled only when the selection holds at least one internal
+                        // presentation.
+                        mnu.IsEnabled = hasInternal;
+                    }
+
+
+                }
+
+
+            }
+            // Removing from the live ContextMenu lasts past this opening, so a removed item stays
+            // gone the next time the menu opens.
+            foreach (object o in Free)
+            {
+                menu.Items.Remove(o);
+            }
+
+                
+        }
+
+        
+
+        //-------------------------------------------------
+        //============================>>>>>>>>>>>>>>>>>
+
+        private void importPlaylist(object sender, RoutedEventArgs e)
+        {
+            // Imports one playlist XML. Each root node with attributes creates a playlist from its
+            // Name and Description. Each child node becomes a presentation that is added to that
+            // playlist.
+            Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
+            dlg.FileName = "*.xml";
+            dlg.Filter = "XML files (*.xml)|*.xml|All files (*.*)|*.*";
+            dlg.FilterIndex = 1;
+            dlg.Multiselect = false;
+            dlg.CheckFileExists = true;
+            dlg.CheckPathExists = true;
+            dlg.Title = Resource.ImportPlaylist.ToString();
+
+            if (dlg.ShowDialog() == true)
+            {
+                dbAquariumPlaylist Playlist = null;
+                Presentation pres = null;
+                XmlDocument doc = new XmlDocument();
+                // With no resolver, external DTDs and entities in the imported file are not
+                // fetched.
+                doc.XmlResolver = null;
+                try
+                {
+                    // A load failure is only logged. The loop then sees an empty document and only
+                    // refreshes.
+                    doc.Load(dlg.FileName);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
+                
+                // The XML declaration node has null Attributes, so only element nodes create a
+                // playlist.
+                foreach (XmlNode n1 in doc.ChildNodes)
+                {
+                    if (n1.Attributes != null)
+                    {
+                        Playlist = new dbAquariumPlaylist("", "", "", 0, false, false);
+                        foreach (XmlAttribute a in n1.Attributes)
+                        {
+                            Console.WriteLine(a.Name + ": " + a.Value);
+                            if (a.Name == "Description")
+                                Playlist.Description = a.Value;
+                            if (a.Name == "Name")
+                                Playlist.Name = a.Value;
+                        }
+                        //insert a playlist
+                        dbAquariumPlaylists dlists = new dbAquariumPlaylists();
+                        // If Insert fails because the name exists, a message is shown but items
+                        // are still added using this playlist's ID.
+                        if (!dlists.Insert(Playlist))
+                        {
+                            MessageBox.Show(DolphinSettings.FormatResourceString(string.Format(Resource.PlaylistAlreadyExists.ToString(),Playlist.Name)));                            
+                        }
+                    }
+
+                    // If a node has children before any node with attributes, Playlist is still
+                    // null and using Playlist.ID throws.
+                    if (n1.HasChildNodes)
+                    {
+                        foreach (XmlNode n in n1)
+                        {
+                            bool IsExt;
+                            //-------------
+                            if (n.Name == "ExternalMediaElement")
+                            {
+                                IsExt = true;
+                                pres = new Presentation();
+                                pres.IsExternal = true;
+                                foreach (XmlAttribute a in n.Attributes)
+                                {
+                                    Console.WriteLine(">>>" + a.Name + ": " + a.Value);
+                                    if (a.Name == "Description")
+                                        pres.Label = a.Value;
+                                    if (a.Name == "MovieFile")
+                                        pres.MovieFile = a.Value;
+                                    if (a.Name == "Keywords")
+                                        pres.Keywords = a.Value;
+                                    if (a.Name == "ImageFile")
+                                        pres.ImageFile = a.Value;
+                                    if (a.Name == "Thumb")
+                                        pres.ThumbFile = a.Value;
+
+                                    // A Timepoint or DolImageType attribute marks the presentation
+                                    // as a Dolphin image.
+                                    if (a.Name == "Timepoint")
+                                    {
+                                        pres.Timepoint = a.Value;
+                                        pres.IsDolphinImage = true;
+                                    }
+                                    if (a.Name == "DolImageType")
+                                    {
+                                        pres.DolImageType = a.Value;
+                                        pres.IsDolphinImage = true;
+                                    }
+
+                                    // Convert.ToInt64 throws on a non-numeric EditStart or
+                                    // EditEnd, and the import has no catch for this.
+                                    if (a.Name == "EditStart")
+                                        pres.EditStart = Convert.ToInt64(a.Value);
+                                    if (a.Name == "EditEnd")
+                                        pres.EditEnd = Convert.ToInt64(a.Value);
+                                }
+                            }
+                            else
+                            {
+                                IsExt = false;
+                                pres = new Presentation();
+                                foreach (XmlAttribute a in n.Attributes)
+                                {
+                                    Console.WriteLine("###" + a.Name + ": " + a.Value);
+                                    if (a.Name == "Description")
+                                        pres.Name = a.Value;
+                                    if (a.Name == "EditStart")
+                                        pres.EditStart = Convert.ToInt64(a.Value);
+                                    if (a.Name == "EditEnd")
+                                        pres.EditEnd = Convert.ToInt64(a.Value);
+                                }
+                            }
+                            //--------------
+                            PlayList pl = new PlayList();
+                            if (IsExt)
+                            {
+                                // Edit points are zeroed while the record is added to the DB and
+                                // restored afterwards, so the stored media record keeps full
+                                // length and only the playlist item carries the trim.
+                                long start = pres.EditStart;
+                                long end = pres.EditEnd;
+                                pres.EditStart = 0;
+                                pres.EditEnd = 0;
+                                pres.AddToDB();
+                                pres.EditStart = start;
+                                pres.EditEnd = end;
+                            }
+                            else
+                            {
+                                long start = pres.EditStart;
+                                long end = pres.EditEnd;
+                                // Internal media is found by name. The flag is set when a
+                                // non-English culture is active and the name is English text. The
+                                // edit points are saved first because loading overwrites them.
+                                pres.LoadByInternalName(DolphinSettings.LocaleCultureName!="en-US" && DolphinSettings.LocaleCultureName!="" && DolphinSettings.FindTextLanguage(pres.Name)=="English");
+                                pres.EditStart = start;
+                                pres.EditEnd = end;
+                            }
+                            pl.AddPlaylistItem(Playlist.ID, pres);
+                        }
+                    }
+                    Console.WriteLine(n1.Value);
+                }
+                RefreshAll();
+            }
+            
+            
+        }
+
+        //------------------------------------------------
+
+        private void Slider_ValueChanged(object sender, RoutedEventArgs e)
+        {
+            bool fontApplied = false;
+
+            if (listBox1 != null)
+            {
+                // The lists scale directly by the slider value. For example, a value of 1.5 gives
+                // 150%.
+                listBox1.LayoutTransform = new ScaleTransform(
+                    FontSlider.Value/1, FontSlider.Value/1);
+                fontApplied = true;
+            }
+            if (listBox2 != null)
+            {
+                listBox2.LayoutTransform = new ScaleTransform(
+                    FontSlider.Value/1, FontSlider.Value/1);
+                fontApplied = true;
+            }
+            if (listBox3 != null)
+            {
+                listBox3.LayoutTransform = new ScaleTransform(
+                    FontSlider.Value/1, FontSlider.Value/1);
+                fontApplied = true;
+            }
+            if (PlayListListView != null)
+            {
+                PlayListListView.LayoutTransform = new ScaleTransform(
+                    FontSlider.Value/1, FontSlider.Value/1);
+                fontApplied = true;
+            }
+            // The size is saved only when at least one list exists, so early ValueChanged events
+            // during XAML load, when the lists are still null, don't overwrite the setting.
+            if (fontApplied && FontSlider.Value != AQSettings.FontSize)
+                AQSettings.FontSize = FontSlider.Value;
+
+            // The search box grows more gently, as 1 + value/12. For example, a value of 1.5 gives
+            // 1.125. The buttons use value/16. These three controls are not null-checked.
+            SearchTextCombo.LayoutTransform = new ScaleTransform(
+                    1+FontSlider.Value / 12, 1+FontSlider.Value / 12);
+
+            PatientsButton.LayoutTransform = new ScaleTransform(
+                    1+FontSlider.Value/16, 1+FontSlider.Value/16);
+
+            AllButton.LayoutTransform = new ScaleTransform(
+                    1+FontSlider.Value/16, 1+FontSlider.Value/16);
+
+        }
+
+
+        
+        /// <summary>
+        /// The playlist context menu. Internal libraries keep only Play, Export and Set As Default.
+        /// </summary>
+        private void PlaylistStack_ContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            dbAquariumPlaylist oPlaylist = null;
+           
+            bool isDefault = false;
+            bool isInt = true;
+
+            if (PlayListListView.SelectedItem != null)
+                oPlaylist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+
+            if (oPlaylist != null)
+            {
+                isDefault = oPlaylist.IsDefault;
+                isInt = oPlaylist.IsInternalLibrary;
+                // An internal library at the default library index also counts as the default.
+                if (isInt && PlayListListView.SelectedIndex == dbAquariumPlaylists.DefaultLibraryIndex)
+                    isDefault = true;
+            }
+
+            Collection<object> Free = new Collection<object>();
+
+
+            StackPanel spn = sender as StackPanel;
+            ContextMenu cm = spn.ContextMenu;
+
+            foreach (object item in cm.Items)
+            {
+                if (item is MenuItem)
+                {
+                    MenuItem mnu = item as MenuItem;
+                    // Headers left unset in XAML are filled in from resources, so the header
+                    // comparisons below work in the current language.
+                    if (mnu.Header == null)
+                    {
+                        switch (mnu.Name)
+                        {
+                            case "PlayContextMenu":
+                                mnu.Header = AQ.Utility.Resources.Resource.PlayMenu.ToString();
+                                break;
+                            case "ExportContextMenu":
+                                mnu.Header = AQ.Utility.Resources.Resource.ExportMenu2.ToString();
+                                break;
+                            case "DeleteContextMenu":
+                                mnu.Header = AQ.Utility.Resources.Resource.DeleteMenu.ToString();
+                                break;
+                            case "DefaultContextMenu":
+                                mnu.Header = AQ.Utility.Resources.Resource.SetAsDefaultMenu.ToString();
+                                break;
+                            case "PropertiesContextMenu":
+                                mnu.Header = AQ.Utility.Resources.Resource.PropertiesMenu.ToString();
+                                break;
+                        }
+                    }
+                    // Items are told apart by their localized header text, so two resources with
+                    // the same text would be confused.
+                    if ((string)mnu.Header == AQ.Utility.Resources.Resource.SetAsDefaultMenu.ToString())
+                        mnu.IsChecked = isDefault;
+                    else if ((string)mnu.Header == AQ.Utility.Resources.Resource.ExportMenu2.ToString())
+                        mnu.IsEnabled = !Imaging.Utility.Licensing.LicenseManager.Get().IsEnabled("AQ_DisableExport");
+                    //is internal library
+
+                    if (isInt)
+                    {
+                        if ((string)mnu.Header != AQ.Utility.Resources.Resource.PlayMenu.ToString() &&
+                            (string)mnu.Header != AQ.Utility.Resources.Resource.ExportMenu2.ToString() &&
+                            (string)mnu.Header != AQ.Utility.Resources.Resource.SetAsDefaultMenu.ToString())
+                        {
+                            Free.Add(item);
+                        }
+                    }
+                }
+                else if (item is Separator)
+                {
+                    if (isInt)
+                        Free.Add(item);
+                }
+            }
+
+            //Removi items menu
+            bool falseSep = true;
+            foreach (object o in Free)
+            {
+                // The first Separator in the removal list is kept and all others are removed, so
+                // one separator stays for internal libraries.
+                if (o is Separator && falseSep != false)
+                {
+                    falseSep = false;
+                    continue;
+                }
+                cm.Items.Remove(o);
+            }
+        }
+
+        //================>>>>>>>>>>>>
+        //MENU
+
+        private void PreBackupMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            // A backup runs only while OKtoSave is set. Otherwise the click does nothing.
+            if (OKtoSave)
+            {
+                dbConnection dc = new dbConnection();
+                dc.BackupDatabase(true);
+            }
+        }
+
+
+        
+        private void LanguageMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            //deal with the language
+            string newLanguage = "";
+            if (sender is MenuItem)
+            {
+                // All language checks are cleared first, so only the chosen language is left
+                // checked.
+                EnglishMenu.IsChecked = false;
+                GermanMenu.IsChecked = false;
+                ItalianMenu.IsChecked = false;
+                BrazilianMenu.IsChecked = false;
+                RussianMenu.IsChecked = false;
+                JapaneseMenu.IsChecked = false;
+                ChineseMenu.IsChecked = false;
+                TaiwaneseMenu.IsChecked = false;
+                SpanishMenu.IsChecked = false;
+                FrenchMenu.IsChecked = false;
+                TurkishMenu.IsChecked = false;
+
+                MenuItem item = sender as MenuItem;
+                switch(item.Name)
+                {
+                    case "EnglishMenu":
+                        EnglishMenu.IsChecked = true;;
+                        newLanguage = "en-US";
+                        break;
+                    case "GermanMenu":
+                        GermanMenu.IsChecked = true;
+                        newLanguage = "de-DE";
+                        break;
+                    case "ItalianMenu":
+                        ItalianMenu.IsChecked = true;
+                        newLanguage = "it-IT";
+                        break;
+                    case "TurkishMenu":
+                        TurkishMenu.IsChecked = true;
+                        newLanguage = "tr-TR";
+                        break;
+                    case "BrazilianMenu":
+                        BrazilianMenu.IsChecked = true;
+                        newLanguage = "pt-BR";
+                        break;
+                    case "RussianMenu":
+                        RussianMenu.IsChecked = true;
+                        newLanguage = "ru-RU";
+                        break;
+                    case "JapaneseMenu":
+                        JapaneseMenu.IsChecked = true;
+                        newLanguage = "ja-JP";
+                        break;
+                    case "ChineseMenu":
+                        ChineseMenu.IsChecked = true;
+                        newLanguage = "zh-CN";
+                        break;
+                    case "TaiwaneseMenu":
+                        TaiwaneseMenu.IsChecked = true;
+                        newLanguage = "zh-TW";
+                        break;
+                    case "SpanishMenu":
+                        SpanishMenu.IsChecked = true;
+                        newLanguage = "es-ES";
+                        break;
+                    case "FrenchMenu":
+                        FrenchMenu.IsChecked = true;
+                        newLanguage = "fr-FR";
+                        break;
+                }
+
+                // A menu item with a name not in the switch leaves the language empty, so nothing
+                // is changed.
+                if (newLanguage.Trim().Length > 0)
+                {
+                    DolphinSettings.LocaleCultureName = newLanguage;
+                    // The culture is switched before RefreshAll and before the headers are
+                    // rewritten, so the lists and the labels come up in the new language.
+                    Resource.Culture = new System.Globalization.CultureInfo(DolphinSettings.LocaleCultureName);
+
+                    RefreshAll();
+                    SearchTextCombo.Text = "";
+                   
+                    
+                    AllButton.Content = Resource.All.ToString();
+                    PatButtonText.Text = Resource.Patients.ToString();
+                    PlaylistExpander.Header = Resource.LibrariesAndPlaylists.ToString();
+                    DiagExpander.Header = Resource.Diagnoses.ToString();                    
+                    TreatExpander.Header = Resource.Treatments.ToString();
+
+                    FileMenu.Header = Resource.FileMenu.ToString();                    
+                    NewPlaylistMenu.Header = Resource.NewPlaylistMenu.ToString();
+                    ImportPlaylistMenu.Header = Resource.ImportPlaylistMenu.ToString();
+                    ExportPlaylistMenu.Header = Resource.ExportMenu2.ToString();
+                    PreBackupMenu.Header = Resource.PreBackupMenu.ToString();
+                    PatientLookupMenu.Header = Resource.PatientsMenu.ToString();
+                    PatientDeselectMenu.Header = Resource.PatientDeselectMenu.ToString();
+                    ExitMenu.Header = Resource.ExitMenu.ToString();
+                    EditMenu.Header = Resource.EditMenu.ToString();
+                    LanguagesMenu.Header = Resource.LanguagesMenu.ToString();
+                    SkinsMenu.Header = Resource.SkinsMenu.ToString();
+                    ViewMenu.Header = Resource.ViewMenu.ToString();
+                    this.RecentlyPlayedReport.Header = Resource.RecentReportMenu.ToString();
+                    ExportedContentMenu.Header = Resource.ExportedContentMenu.ToString();
+                    DownloadMenu.Header = Resource.ShowPendingMenu.ToString();
+                    SwitchPanelsMenu.Header = Resource.RightSidePanels.ToString();
+                    ToolsMenu.Header = Resource.ToolsMenu.ToString();
+                    ResetSearchHistory.Header = Resource.ResetSearchHistoryMenu.ToString();
+                    CheckFiles.Header = Resource.CheckMediaIntegrityMenu.ToString();
+                    DeleteExported.Header = Resource.DeleteMediaMenu.ToString();
+                    ModuleActivation.Header = Resource.ModuleActivationMenu.ToString();
+                    GeneralPreferencesMenu.Header = Resource.GeneralPreferencesMenu.ToString();
+                    DOMOTools.Header = Resource.DolphinMobileToolsMenu.ToString();
+                    Ocean.Header = Resource.DolphinOceanClientMenu.ToString();
+                    Employees.Header = Resource.EditEmployeesMenu.ToString();
+                    HelpMenu.Header = Resource.HelpMenu.ToString();
+                    ContentsMenu.Header = Resource.ContentsMenu.ToString();
+                    AqWebPageMenu.Header = Resource.AqWebPageMenu.ToString();
+                    AqContentListMenu.Header = Resource.AqContentListMenu.ToString();
+                    AqReleaseNotesMenu.Header = Resource.AqReleaseNotesMenu.ToString();
+                    AqFAQMenu.Header = Resource.AqFAQMenu.ToString();
+                    AqLiveSupportMenu.Header = Resource.AqLiveSupportMenu.ToString();
+                    WhatsNewMenu.Header = Resource.WhatsNewMenu.ToString();
+                    QuickStartGuideMenu.Header = Resource.QuickStartGuideMenu.ToString();
+                    EndUserMenu.Header = Resource.EndUserMenu.ToString();
+                    AqMovieRequestMenu.Header = Resource.AqMovieRequestMenu.ToString();
+                    AboutMenu.Header = Resource.AboutMenu.ToString();
+                    FontSlider.ToolTip = Resource.Zoom.ToString();
+                    
+                    
+                    LoopOff.ToolTip = Resource.LoopMediaToolTip.ToString();
+                    LoopOn.ToolTip = Resource.LoopMediaToolTip.ToString();                    
+                    ExportButton.ToolTip = Resource.ExportMenuToolTip.ToString();
+                    addPresentation.ToolTip = Resource.AddMediaToolTip.ToString();
+                    PlayPlaylist.ToolTip = Resource.PlayPlayListToolTip.ToString();                    
+                    FullscreenPlaylist.ToolTip = Resource.PlayFullScreenToolTip.ToString();                    
+                    AddPlaylistToolTip.Header = Resource.AddPlaylistToolTip.ToString();
+                    ImportPlaylistMenu2.Header = Resource.ImportPlaylistMenu2.ToString();
+                    addPlaylist.ToolTip = Resource.AddPlaylistToolTip.ToString();
+                    Cut.Header = Resource.Cut.ToString();
+                    Copy.Header = Resource.Copy.ToString();
+                    Paste.Header = Resource.Paste.ToString();
+                    addMediaMenu.Header = Resource.AddMediaToolTip.ToString();
+                    CheckFiles.ToolTip = Resource.CheckMediaIntegrityToolTip.ToString();
+                    DeleteExported.ToolTip = Resource.DeleteMediaToolTip.ToString();
+
+
+                    
+
+                    // A new worker is created on each language change. The earlier one is not
+                    // cancelled.
+                    _bw = new BackgroundWorker();
+                    _bw.DoWork += new DoWorkEventHandler(bw_DoWork);
+                    _bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
+                    _bw.RunWorkerAsync("Hello to worker");
+
+                    MakeTitle();
+                }
+                
+            }
+        }
+
+
+        private void SwitchPanelsMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            if (sender is MenuItem)
+            {
+                int s;
+
+                // Column 0 with no width limit means the panels are in one layout, so 0 is passed.
+                // Any finite MaxWidth passes 1.
+                if (MainGrid.ColumnDefinitions[0].MaxWidth == float.PositiveInfinity)
+                    s = 0;
+                else
+                    s = 1;
+                SwitchPanels(s);
+            }
+
+        }
+    }
+}
