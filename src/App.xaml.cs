@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows;
 using Imaging.SQL;
 using Imaging.Utility;
-using AquariumBrowser.FtpSupport;
 using System.Configuration;
 using AQ.Utility.Resources;
 
@@ -275,7 +274,7 @@ namespace AquariumBrowser
             int pre_backup = 0;
             // The backup on exit runs only when AutoPreBackup parses as a positive integer. A
             // value that is empty or not numeric skips it.
-            if (Window1.IsOkToSave() && int.TryParse(Imaging.Utility.AQSettings.AutoPreBackup, out pre_backup) && pre_backup > 0)
+            if (Window1.IsOkToSave() && int.TryParse(AQSettings.AutoPreBackup, out pre_backup) && pre_backup > 0)
             {
                 dbConnection dbc = new dbConnection();
                 dbc.BackupDatabase(false);

@@ -1,0 +1,113 @@
+// Stand-in for Imaging.SQL.dbConnection, the host's connection to the practice database: runs the
+// program's SQL through System.Data.SqlClient on the database that DolphinSettings names.
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using Imaging.Utility;
+
+namespace Imaging.SQL
+{
+    public class dbConnection
+    {
+        public static string ConnectionString
+        {
+            get
+            {
+                return new SqlConnectionStringBuilder
+                {
+                    DataSource = DolphinSettings.SQLServer,
+                    InitialCatalog = DolphinSettings.SQLInitialCatalog,
+                    IntegratedSecurity = true
+                }.ConnectionString;
+            }
+        }
+
+        /// <summary>Runs the batch; returns the rows it affected, or -1 when it failed.</summary>
+        public int ExecuteCommand(string sql)
+        {
+            return ExecuteCommand(sql, null);
+        }
+
+        /// <summary>Runs the batch with its values as parameters; returns the rows affected, or -1 when it failed.</summary>
+        public int ExecuteCommand(string sql, params SqlParameter[] parameters)
+        {
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(ConnectionString))
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
+                {
+                    cmd.CommandTimeout = 0;
+                    if (parameters != null)
+                        cmd.Parameters.AddRange(parameters);
+                    conn.Open();
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch (SqlException ex)
+            {
+                Trace.WriteLine(ex.Message);
+                return -1;
+            }
+        }
+
+        /// <summary>Reads the query's rows into memory; null when the query failed.</summary>
+        public DataTableReader OpenRecordset(string sql, bool schemaOnly)
+        {
+            return OpenRecordset(sql, schemaOnly, null);
+        }
+
+        /// <summary>Reads the query's rows, its values given as parameters; null when the query failed.</summary>
+        public DataTableReader OpenRecordset(string sql, bool schemaOnly, params SqlParameter[] parameters)
+        {
+            try
+            {
+                using (SqlDataAdapter adapter = new SqlDataAdapter(sql, ConnectionString))
+                {
+                    if (parameters != null)
+                        adapter.SelectCommand.Parameters.AddRange(parameters);
+                    DataTable table = new DataTable();
+                    if (schemaOnly)
+                        adapter.FillSchema(table, SchemaType.Source);
+                    else
+                        adapter.Fill(table);
+                    return table.CreateDataReader();
+                }
+            }
+            catch (SqlException ex)
+            {
+                Trace.WriteLine(ex.Message);
+                return null;
+            }
+        }
+
+        /// <summary>True when the practice database answers and holds the program's ApplicationOptions table.</summary>
+        public bool IsValidDpDat()
+        {
+            DataTableReader reader = OpenRecordset("SELECT OBJECT_ID('ApplicationOptions')", false);
+            return reader != null && reader.Read() && !reader.IsDBNull(0);
+        }
+
+        /// <summary>
+        /// Backs the practice database up into the working folder's Backup folder; with
+        /// <paramref name="showResult"/> the user is told where the backup went.
+        /// </summary>
+        public bool BackupDatabase(bool showResult)
+        {
+            string folder = System.IO.Path.Combine(DolphinSettings.WorkingFolder, "Backup");
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, DolphinSettings.SQLInitialCatalog + DateTime.Now.ToString("_yyyyMMdd_HHmmss") + ".bak");
+            bool done = ExecuteCommand("DECLARE @db sysname = DB_NAME(); BACKUP DATABASE @db TO DISK = @file",
+                new SqlParameter("@file", file)) != -1;
+            if (showResult)
+                System.Windows.Forms.MessageBox.Show(done ? file : "Backup failed.", "Backup");
+            return done;
+        }
+
+        /// <summary>The text as a quoted T-SQL string literal.</summary>
+        public string sqlString(string value)
+        {
+            return "'" + (value ?? "").Replace("'", "''") + "'";
+        }
+    }
+}
