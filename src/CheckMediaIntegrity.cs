@@ -78,7 +78,7 @@ namespace AquariumBrowser
                     string suffix;
                     // The suffix is added to MediaFileName for the URL and for the missing entry.
                     // The local path from MediaFile is used as it is.
-                    if (!intro.VisibleIsMovie) suffix = ".daq"; else suffix = ".daj";
+                    if (intro.VisibleIsMovie == 0) suffix = ".daq"; else suffix = ".daj";
 
                     if (File.Exists(FilePath))
                     {

@@ -4,7 +4,6 @@ using System.Windows;
 using Microsoft.Win32;
 using System.Windows.Controls;
 using System.Windows.Media;
-using IR2;
 using System.Security.Cryptography;
 using Imaging.SQL;
 

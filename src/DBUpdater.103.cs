@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text;
 using Imaging.SQL;
-using AquariumBrowser.DemoMode;
 
 namespace AquariumBrowser {
     /// <summary>

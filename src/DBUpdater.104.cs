@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows;
 using Imaging;
 using Imaging.SQL;
-using AquariumControls;
 
 namespace AquariumBrowser
 {

@@ -3,11 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Data.SqlClient;
-using DatabaseInterface;
-using AquariumBrowser.Data.Config;
-using Imaging.Utilities.Logging;
 using Imaging.SQL;
-using AquariumBrowser.Misc;
 
 
 namespace AquariumBrowser 

@@ -6,9 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Microsoft.Win32;
 using Imaging.SQL;
-using Imaging.ImagingProcessing;
-using Imaging.DICOM;
-using AquariumBrowser.Managers;
 
 namespace AquariumBrowser
 {

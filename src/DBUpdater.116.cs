@@ -1,9 +1,5 @@
 using AQ.Utility;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Services;
-using Google.Apis.Util.Store;
-using Google.Apis.YouTube.v3;
-using Google.Apis.YouTube.v3.Data;
+using Resources = AQ.Utility.Resources;
 using Imaging;
 using Imaging.SQL;
 using Imaging.Utility;

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using Imaging.SQL;
-using Imaging.Utils;
 
 namespace AquariumBrowser
 {

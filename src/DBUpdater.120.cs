@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 
 using System.Data.SqlClient;
-using Microsoft.Expression.Encoder.Devices;
 using System.Text;
 using Imaging;
 using Imaging.SQL;

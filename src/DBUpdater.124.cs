@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using Imaging.SQL;
-using AquariumCommon;
 
 namespace AquariumBrowser
 {

@@ -1,5 +1,6 @@
 using System.Linq;
 using AQ.Utility;
+using Resources = AQ.Utility.Resources;
 using System.Text;
 using System.Windows;
 using System.Windows.Forms;

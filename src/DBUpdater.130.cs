@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using AQ.Utility;
+using Resources = AQ.Utility.Resources;
 
 namespace AquariumBrowser
 {

@@ -10,6 +10,7 @@ using Imaging.BITS;
 using Imaging.SQL;
 
 using AQ.Utility;
+using Resources = AQ.Utility.Resources;
 
 namespace AquariumBrowser
 {

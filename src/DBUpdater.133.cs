@@ -1,8 +1,8 @@
 using System.Linq;
 using System.Text;
-using Imaging.Interfaces;
 using Imaging.Utility;
 using AQ.Utility;
+using Resources = AQ.Utility.Resources;
 using System.Windows;
 
 namespace AquariumBrowser {

@@ -5,9 +5,9 @@ using Microsoft.Win32;
 using AQ;
 using Imaging;
 using AQ.Utility;
+using Resources = AQ.Utility.Resources;
 using Imaging.SQL;
 using Imaging.Utility;
-using Imaging.MailDownload;
 
 namespace AquariumBrowser
 {

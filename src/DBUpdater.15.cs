@@ -6,8 +6,6 @@ using Imaging.Utility;
 using System.Data.SqlClient;
 using Imaging;
 using System.Windows.Forms;
-using Imaging.Types;
-using Imaging.Registrar;
 
 namespace AquariumBrowser
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Imaging.Utility;
 using Imaging.SQL;
-using Imaging.Logging;
 
 namespace AquariumBrowser
 {

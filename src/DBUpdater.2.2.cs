@@ -15,8 +15,8 @@ namespace AquariumBrowser
         {
             StringBuilder SQLCreateDB = new StringBuilder(1024000);
 
-            SQLCreateDB.Append("USE [" + EscapedCatalog + "]\n");
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presIsFavorite')\n");
+            SQLCreateDB.Append("USE [" + EscapedCatalog() + "]\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presIsFavorite')\n");
             SQLCreateDB.Append("BEGIN\n");
             SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presIsFavorite] TINYINT\n");
             SQLCreateDB.Append("END\n");

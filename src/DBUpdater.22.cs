@@ -77,7 +77,7 @@ namespace AquariumBrowser
             StringBuilder sb = new StringBuilder(1024000);
             // Doubling ']' lets the catalog name sit inside [ ] brackets without ending the
             // identifier early, e.g. "a]b" becomes [a]]b]. A null setting becomes an empty name.
-            string catalog = (Utility.DolphinSettings.SQLInitialCatalog ?? string.Empty).Replace("]", "]]");
+            string catalog = (Imaging.Utility.DolphinSettings.SQLInitialCatalog ?? string.Empty).Replace("]", "]]");
 
             // strip old tables
             sb.Append("IF EXISTS (SELECT * FROM [" + catalog + "].INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AquariumLibrary')\n");

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Forms;
 
 using Imaging.SQL;
-using AQUtil;
-using Microsoft.Expression.Encoder;
 
 namespace AquariumBrowser
 {

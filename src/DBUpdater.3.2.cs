@@ -13,11 +13,11 @@ namespace AquariumBrowser
         {
             StringBuilder SQLCreateDB = new StringBuilder(1024000);
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AquariumLanguages')\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'AquariumLanguages')\n");
             SQLCreateDB.Append("BEGIN\n");
             // USE sits inside the IF block, so the catalog switch happens only when the table is
             // being created.
-            SQLCreateDB.Append("USE [" + EscapedCatalog + "]\n");
+            SQLCreateDB.Append("USE [" + EscapedCatalog() + "]\n");
             SQLCreateDB.Append("CREATE TABLE [dbo].[AquariumLanguages] (\n");
             SQLCreateDB.Append("[langID] uniqueidentifier ROWGUIDCOL NOT NULL,\n");
             SQLCreateDB.Append("[langName] [varchar] (1024) NULL,\n");

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using Imaging;
 using Imaging.SQL;
 using Imaging.Utility;
-using Imaging.Log;
 
 using System.Text;
 using System.Data.SqlClient;

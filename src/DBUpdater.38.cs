@@ -1,7 +1,6 @@
 namespace AquariumBrowser
 {
 	using System.Text;
-    using AQ.Utility.Configuration;
 
 	using Imaging.SQL;
 

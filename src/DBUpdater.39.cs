@@ -3,9 +3,7 @@ using System.Text;
 
 using System.Windows;
 using Imaging;
-using AQLibrary;
 using System.Windows.Threading;
-using aq_dds;
 
 namespace AquariumBrowser
 {

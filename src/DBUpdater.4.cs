@@ -4,16 +4,6 @@ using System.Net.Security;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using Google;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Auth.OAuth2.Flows;
-using Google.Apis.Auth.OAuth2.Responses;
-using Google.Apis.Discovery;
-using Google.Apis.Services;
-using Google.Apis.Upload;
-using Google.Apis.Util;
-using Google.Apis.YouTube.v3;
-using Google.Apis.YouTube.v3.Data;
 
 
 namespace AquariumBrowser

@@ -523,7 +523,7 @@ namespace AquariumBrowser
 
 			// The connection object runs the batch. Every statement above is sent in a single
 			// call, so a parse error anywhere in the text means none of it runs.
-			AquariumBrowser.Imaging.SQL.dbConnection myConn = new AquariumBrowser.Imaging.SQL.dbConnection();
+			Imaging.SQL.dbConnection myConn = new Imaging.SQL.dbConnection();
 
 			// The schema version is recorded only when the command reports a positive result. On a
 			// rerun the keyword UPDATE still touches the existing rows, so repeated runs still

@@ -18,18 +18,18 @@ namespace AquariumBrowser
             
             // USE switches to the target catalog first, so the unqualified ALTER TABLE statements
             // below act on its tables.
-            SQLCreateDB.Append("USE ["+EscapedCatalog +"]\n");
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presIsEdited')\n");
+            SQLCreateDB.Append("USE ["+EscapedCatalog() +"]\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presIsEdited')\n");
             SQLCreateDB.Append("BEGIN\n");
             SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presIsEdited] TINYINT\n");
             SQLCreateDB.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditStart')\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditStart')\n");
             SQLCreateDB.Append("BEGIN\n");
             SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presEditStart] BIGINT\n");
             SQLCreateDB.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditEnd')\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditEnd')\n");
             SQLCreateDB.Append("BEGIN\n");
             SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presEditEnd] BIGINT\n");
             SQLCreateDB.Append("END\n");

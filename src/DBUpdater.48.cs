@@ -2,7 +2,6 @@ using Imaging.SQL;
 using System;
 using System.Linq;
 using System.Text;
-using Imaging.Layout;
 using Imaging.Utility;
 
 namespace AquariumBrowser

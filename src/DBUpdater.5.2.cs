@@ -14,8 +14,8 @@ namespace AquariumBrowser
         {
             StringBuilder SQLCreateDB = new StringBuilder(1024000);
 
-            SQLCreateDB.Append("USE [" + EscapedCatalog + "]\n");
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'langID')\n");
+            SQLCreateDB.Append("USE [" + EscapedCatalog() + "]\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'langID')\n");
             SQLCreateDB.Append("BEGIN\n");
             // The column allows NULL and has no default, so existing presentations keep a NULL
             // language.

@@ -394,7 +394,7 @@ namespace AquariumBrowser {
             // never clears it, so a true value left by an earlier step stays true. An exception
             // thrown by ExecuteCommand is not caught here and passes to the caller with the flag
             // unchanged.
-            this.UpdateError = true;
+            UpdateError = true;
         }
     }
 }

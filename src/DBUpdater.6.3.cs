@@ -15,26 +15,26 @@ namespace AquariumBrowser
             StringBuilder SQLCreateDB = new StringBuilder(1024000);
 
 
-            SQLCreateDB.Append("USE [" + EscapedCatalog + "]\n");
+            SQLCreateDB.Append("USE [" + EscapedCatalog() + "]\n");
             // Each column is guarded separately, so a table that already has some of these columns
             // gets only the missing ones.
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'langID')\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'langID')\n");
             SQLCreateDB.Append("BEGIN\n");
             SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [langID] UNIQUEIDENTIFIER\n");
             SQLCreateDB.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemIsEdited')\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemIsEdited')\n");
             SQLCreateDB.Append("BEGIN\n");
             SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemIsEdited] TINYINT\n");
             SQLCreateDB.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditStart')\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditStart')\n");
             SQLCreateDB.Append("BEGIN\n");
             // BIGINT matches the type of the presentation edit range columns.
             SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemEditStart] BIGINT\n");
             SQLCreateDB.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditEnd')\n");
+            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditEnd')\n");
             SQLCreateDB.Append("BEGIN\n");
             SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemEditEnd] BIGINT\n");
             SQLCreateDB.Append("END\n");

@@ -1,6 +1,4 @@
-using AquariumControls;
 using AQ.Utility;
-using Imaging.Database;
 using System.Windows;
 using Imaging;
 using System.Windows.Threading;

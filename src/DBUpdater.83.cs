@@ -1,4 +1,3 @@
-using AquariumBrowser.Utilities;
 using Microsoft.Win32;
 using System.Text;
 using System.Windows;

@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows;
 
 using Imaging.SQL;
-using Imaging.LogTool;
-using Imaging.ImageExtension;
 
 namespace AquariumBrowser
 {

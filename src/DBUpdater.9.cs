@@ -3,16 +3,9 @@ using System.Text;
 
 using AquariumBrowser;
 using System.Windows.Forms;
-using Google;
-using Google.Apis;
-using Google.Apis.Util.Store;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.YouTube.v3;
-using Google.Apis.YouTube.v3.Data;
 using System.Windows;
 using Imaging;
 using Imaging.SQL;
-using Microsoft.Expression.Encoder.Devices;
 using System.Drawing.Imaging;
 namespace AquariumBrowser
 {

@@ -1,4 +1,3 @@
-using AquariumBrowser.Data;
 using Imaging.SQL;
 using System;
 using System.Linq;
@@ -1014,7 +1013,7 @@ namespace AquariumBrowser
             {
                 // This flag is how a failure of this step is reported. The method itself throws
                 // nothing here and does not stop.
-                this.UpdateError = true;
+                UpdateError = true;
             }
         }
     }

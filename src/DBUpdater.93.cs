@@ -9,7 +9,6 @@ using System.Windows.Documents.Serialization;
 
 using Imaging.SQL;
 
-using Imaging.SQL.Data;
 
 namespace AquariumBrowser
 {

@@ -1,4 +1,3 @@
-using Imaging.Miscellaneous;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;

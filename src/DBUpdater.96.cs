@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
-using Microsoft.Expression.Encoder;
-using Microsoft.Expression.Encoder.Profiles;
 
 namespace AquariumBrowser
 {

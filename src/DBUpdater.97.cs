@@ -1020,7 +1020,7 @@ namespace AquariumBrowser
             {
                 // The caller reads this flag to learn that the batch did not report success. The
                 // schema version is not advanced on this path.
-                this.UpdateError = true;
+                UpdateError = true;
             }
         }
     }

@@ -1,7 +1,6 @@
 using System.Text;
 using System.Windows;
 using System.Data.SqlClient;
-using AquariumBrowser.Data;
 using Imaging.SQL;
 
 namespace AquariumBrowser

@@ -1,7 +1,6 @@
 using System.Text;
 using Imaging.SQL;
 using System.Windows;
-using AquariumBrowser.Controls;
 
 namespace AquariumBrowser
 {

@@ -3,10 +3,8 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using GenericControls;
 using Microsoft.SqlServer.Server;
 using System.Data.SqlClient;
-using AQ.Reporting;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
 
@@ -1274,7 +1272,7 @@ namespace AquariumBrowser
             {
                 // A result of zero or less leaves the stored version as it was and sets
                 // UpdateError instead.
-                this.UpdateError = true;
+                UpdateError = true;
             }
         }
     }

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Documents;
 using Imaging.SQL;
-using Imaging.Types;
 using AQ.Utility.Resources;
 
 namespace AquariumBrowser

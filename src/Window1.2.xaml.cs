@@ -15,13 +15,11 @@ using Microsoft.Expression.Encoder;
 
 using System.Windows.Threading;
 using System.Text;
-using AQ.Utility.Import;
 using Imaging.SQL;
 using AQ.Utility.Resources;
 
 using Imaging.Utility;
 using Imaging.Utility.Licensing;
-using Imaging.ErrorLogging;
 using System.Threading;
 
 using AQ.Utility;
@@ -90,6 +88,9 @@ namespace AquariumBrowser
 
             IsLooped = AQSettings.LoopMedia;
             SetLoopButton();
+
+            // The lists are filled before the window loads; IsReady then selects in them.
+            RefreshAll();
         }
 
         public static Window1 GetInstance()
@@ -734,25 +735,6 @@ namespace AquariumBrowser
         public static bool IsOkToSave()
         {
             return OKtoSave;
-        }
-
-        /// <summary>
-        /// Wraps a window handle so a WPF window can be passed as the owner when showing a Windows
-        /// Forms dialog.
-        /// </summary>
-        class WindowWrapper : System.Windows.Forms.IWin32Window
-        {
-            public WindowWrapper(IntPtr handle)
-            {
-                _hwnd = handle;
-            }
-
-            public IntPtr Handle
-            {
-                get { return _hwnd; }
-            }
-
-            private IntPtr _hwnd;
         }
     }
 

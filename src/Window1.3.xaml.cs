@@ -14,22 +14,13 @@ using AQ.Utility;
 using AQ.Utility.Resources;
 using Encryption;
 using Imaging.Utility;
-using Imaging.RoomManager.View;
 using Imaging.SQL;
-using Microsoft.Expression.Encoder.Reader;
 using System.Reflection;
-using Imaging.Clinic;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.YouTube.v3;
 using Microsoft.Win32;
-using Google.Apis.Util.Store;
 using System.Runtime.CompilerServices;
-using Google.Apis.Upload;
-using Google.Apis.YouTube.v3.Data;
 using System.Windows.Threading;
 using System.Security.Cryptography.X509Certificates;
 using Imaging.Utility.Licensing;
-using AQ.Utility.Data;
 using IO = System.IO;
 using System.Resources;
 using System.Printing;
@@ -514,6 +505,320 @@ namespace AquariumBrowser
             }
             
         }
+
+        /// <summary>
+        /// The window's title: the practice the program is registered to, the selected patient, a
+        /// media check that is running and the downloads still pending.
+        /// </summary>
+        private void MakeTitle()
+        {
+            string title = drName;
+            string patient = (AQSettings.PatientFirstName + " " + AQSettings.PatientLastName).Trim();
+            if (patient.Length == 0)
+                patient = AQSettings.PatientID.Trim();
+            if (patient.Length > 0)
+                title += " " + Resource.Patient + ": " + patient;
+            if (bIsRunningCheck)
+                title += " [" + Resource.MediaItemsChecking + "]";
+            if (BITSdlg != null && BITSProgress.BITSList != null && BITSdlg.NumberOfJobs() > 0)
+                title += " [" + Resource.AqDownloadProgress + ": " + BITSdlg.NumberOfJobs().ToString() + "]";
+            Title = title.Trim();
+        }
+
+        /// <summary>
+        /// Reads the search history, the diagnoses, the treatments, the libraries and playlists and
+        /// the presentations again, keeping the filters and the selections. While the player is
+        /// open, the refresh waits until it closes (MyMedia_Closed).
+        /// </summary>
+        private void RefreshAll()
+        {
+            if (MyMedia != null)
+            {
+                bNeedsRefresh = true;
+                return;
+            }
+
+            bool uiWasDisabled = disableUI;
+            disableUI = true;
+
+            Diagnosis diagnosis = listBox1.SelectedItem as Diagnosis;
+            Treatment treatment = listBox2.SelectedItem as Treatment;
+            dbAquariumPlaylist playlist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+
+            string searchText = SearchTextCombo.Text;
+            SearchTextCombo.ItemsSource = new dbAquariumSearches();
+            SearchTextCombo.Text = searchText;
+
+            // Each list starts from the filters that the hidden filter boxes hold, so their
+            // bindings keep the same values when the list is replaced.
+            Diagnoses diagnoses = new Diagnoses();
+            diagnoses.Search = DiagSearch.Text;
+            diagnoses.Load();
+            listBox1.ItemsSource = diagnoses;
+
+            Treatments treatments = new Treatments();
+            treatments.Search = TreatSearch.Text;
+            treatments.DiagFilter = TreatFilter.Text;
+            treatments.Load();
+            listBox2.ItemsSource = treatments;
+
+            MoviesPres movies = new MoviesPres();
+            movies.PlaylistID = playlist != null ? playlist.ID : "";
+            movies.Search = PresSearch.Text;
+            movies.DiagFilter = PresFilterD.Text;
+            movies.TreatFilter = PresFilterT.Text;
+            movies.Load(movies.Search != "");
+            listBox3.ItemsSource = movies;
+
+            // The libraries come first, in their order (SetPlayListListViewIndex relies on it), then
+            // the user's playlists, by name when they are alphabetized. The drag manager moves
+            // playlists through a ListCollectionView over the collection.
+            System.Collections.ObjectModel.ObservableCollection<dbAquariumPlaylist> playlists = new System.Collections.ObjectModel.ObservableCollection<dbAquariumPlaylist>();
+            string library;
+            for (int i = 0; (library = dbAquariumPlaylists.GetLibraryName(i)).Length > 0; i++)
+            {
+                playlists.Add(new dbAquariumPlaylist(library, library, library, i, false, true));
+            }
+            foreach (dbAquariumPlaylist userPlaylist in new dbAquariumPlaylists("", AQSettings.AlphabetizePlaylists ? "ORDER BY playlistName" : "ORDER BY playlistIndex").Rows)
+            {
+                playlists.Add(userPlaylist);
+            }
+            PlayListListView.ItemsSource = new System.Windows.Data.ListCollectionView(playlists);
+
+            if (playlist != null)
+            {
+                foreach (dbAquariumPlaylist item in playlists)
+                {
+                    if (item.ID == playlist.ID)
+                    {
+                        PlayListListView.SelectedItem = item;
+                        break;
+                    }
+                }
+            }
+            if (diagnosis != null)
+                listBox1.SelectedValue = diagnosis.Name;
+            if (treatment != null)
+                listBox2.SelectedValue = treatment.Name;
+
+            disableUI = uiWasDisabled;
+        }
+
+        /// <summary>
+        /// Selects what the command line asked for: the search text, the playlist or library (by
+        /// name, else everything), the diagnosis and the treatment (by name, else "All").
+        /// </summary>
+        private void AutoSelect(string search, string playlist, string diag, string treat)
+        {
+            disableUI = true;
+
+            SearchTextCombo.Text = search;
+            PresSearch.Text = search;
+            TreatSearch.Text = search;
+            DiagSearch.Text = search;
+
+            PlayListListView.SelectedValue = playlist;
+            if (PlayListListView.SelectedItem == null)
+                PlayListListView.SelectedIndex = SetPlayListListViewIndex(Resource.Everything);
+
+            listBox1.SelectedValue = diag;
+            if (listBox1.SelectedItem == null)
+                listBox1.SelectedIndex = 0;
+            Imaging.SQL.Diagnosis diagnosis = listBox1.SelectedItem as Imaging.SQL.Diagnosis;
+            TreatFilter.Text = diagnosis != null ? diagnosis.Name : Resource.All;
+            PresFilterD.Text = TreatFilter.Text;
+
+            listBox2.SelectedValue = treat;
+            if (listBox2.SelectedItem == null)
+                listBox2.SelectedIndex = 0;
+            Imaging.SQL.Treatment treatment = listBox2.SelectedItem as Imaging.SQL.Treatment;
+            PresFilterT.Text = treatment != null ? treatment.Name : Resource.All;
+
+            listBox1.ScrollIntoView(listBox1.SelectedItem);
+            listBox2.ScrollIntoView(listBox2.SelectedItem);
+
+            disableUI = false;
+            SetPresTab();
+        }
+
+        /// <summary>
+        /// Plays the media files given on the command line, from that one on, each selected in the
+        /// presentation list when it is there. They are played once.
+        /// </summary>
+        private void AutoSelectAndPlay(int index)
+        {
+            string[] media = mediaToLoad;
+            int count = mediaArgs;
+            mediaArgs = 0;
+
+            for (int i = index; i < count; i++)
+            {
+                foreach (object item in listBox3.Items)
+                {
+                    Presentation pres = item as Presentation;
+                    if (pres != null && string.Equals(pres.MediaFile, media[i], StringComparison.OrdinalIgnoreCase))
+                    {
+                        listBox3.SelectedItem = pres;
+                        listBox3.ScrollIntoView(pres);
+                        break;
+                    }
+                }
+                PlayMediaFile(media[i]);
+            }
+        }
+
+        /// <summary>Plays one presentation (the recently played report's links).</summary>
+        public void PlayThisMovie(Presentation pres)
+        {
+            PlayMediaFile(pres.MediaFile);
+        }
+
+        /// <summary>
+        /// Shows one media file in the preview window, as PreviewClick does: the library's encoded
+        /// media is decoded into a temporary file first. The INI can forbid playing.
+        /// </summary>
+        private void PlayMediaFile(string mediaFile)
+        {
+            try
+            {
+                if (Convert.ToInt64(_INI.IniReadValue("Aquarium", "AllowMoviePlay", "1")) == 0)
+                {
+                    string noPlayMessage = _INI.IniReadValue("Aquarium", "FullNoPlayMovieText", "");
+                    MessageBox.Show((noPlayMessage.Trim().Length > 0) ? noPlayMessage : Resource.AqCloudMsg);
+                    return;
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            if (Popup != null)
+            {
+                Popup.Close();
+                Popup = null;
+            }
+            Popup = new PopUpWindow();
+            Popup.Owner = this;
+            Popup.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+
+            string tempFile = "";
+            if (mediaFile.Contains(".daq"))
+                tempFile = Path.GetTempPath() + Path.GetRandomFileName() + ".wmv";
+            else if (mediaFile.Contains(".daj"))
+                tempFile = Path.GetTempPath() + Path.GetRandomFileName() + ".jpg";
+            Popup.bTempFile = tempFile != "";
+            if (tempFile != "")
+            {
+                Encryption.DAQLib.Decrypt(mediaFile, tempFile);
+                Popup.Media = new Uri(tempFile);
+            }
+            else
+                Popup.Media = new Uri(mediaFile);
+            Popup.ShowDialog();
+        }
+
+        /// <summary>Shows the loop button that matches IsLooped: LoopOn while media loops, else LoopOff.</summary>
+        private void SetLoopButton()
+        {
+            LoopOn.Visibility = IsLooped ? Visibility.Visible : Visibility.Collapsed;
+            LoopOff.Visibility = IsLooped ? Visibility.Collapsed : Visibility.Visible;
+        }
+
+        /// <summary>
+        /// Puts the panels (libraries and playlists, diagnoses, treatments) left (0) or right (1) of
+        /// the presentations. The panels' column carries the width limit, so column 0 without a
+        /// limit means the panels are on the right. The choice is kept in the settings.
+        /// </summary>
+        private void SwitchPanels(int side)
+        {
+            ColumnDefinition first = MainGrid.ColumnDefinitions[0];
+            ColumnDefinition second = MainGrid.ColumnDefinitions[1];
+            bool panelsRight = double.IsPositiveInfinity(first.MaxWidth);
+            if (panelsRight != (side == 1))
+            {
+                double maxWidth = first.MaxWidth;
+                first.MaxWidth = second.MaxWidth;
+                second.MaxWidth = maxWidth;
+                // Everything changes column; margins and the column splitter move to the panels'
+                // other edge.
+                foreach (UIElement child in MainGrid.Children)
+                {
+                    Grid.SetColumn(child, 1 - Grid.GetColumn(child));
+                    FrameworkElement element = child as FrameworkElement;
+                    if (element == null)
+                        continue;
+                    element.Margin = new Thickness(element.Margin.Right, element.Margin.Top, element.Margin.Left, element.Margin.Bottom);
+                    if (element.HorizontalAlignment == HorizontalAlignment.Right)
+                        element.HorizontalAlignment = HorizontalAlignment.Left;
+                    else if (element.HorizontalAlignment == HorizontalAlignment.Left)
+                        element.HorizontalAlignment = HorizontalAlignment.Right;
+                }
+            }
+            AQSettings.PanelsRightJustified = side == 1;
+            SwitchPanelsMenu.IsChecked = side == 1;
+        }
+
+        /// <summary>
+        /// Gives the window the skin's look: the skin is a resource dictionary "name.xaml" in the
+        /// Skins folder beside the program. No name, or no such file, keeps the built-in look.
+        /// </summary>
+        private void ReplaceSkin(string skinName)
+        {
+            if (string.IsNullOrEmpty(skinName))
+                return;
+            string skinFile = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Skins"), skinName + ".xaml");
+            if (!File.Exists(skinFile))
+                return;
+            try
+            {
+                using (FileStream stream = File.OpenRead(skinFile))
+                {
+                    ResourceDictionary skin = (ResourceDictionary)System.Windows.Markup.XamlReader.Load(stream);
+                    Resources.MergedDictionaries.Clear();
+                    Resources.MergedDictionaries.Add(skin);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Skin not loaded: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The licence check at start: 1 when another copy of the program runs, 111 when the
+        /// licence server grants the viewing licence (AQ_View, concurrent when AQ_DBConCurr is
+        /// enabled), 0 when it refuses.
+        /// </summary>
+        private int IsLicenseOK_DOLIOnly()
+        {
+            System.Diagnostics.Process current = System.Diagnostics.Process.GetCurrentProcess();
+            foreach (System.Diagnostics.Process other in System.Diagnostics.Process.GetProcessesByName(current.ProcessName))
+            {
+                if (other.Id != current.Id)
+                    return 1;
+            }
+
+            _isUsingDOLI = AQSettings.IsUsingDOLI;
+            _licenseManager = LicenseManager.Get();
+            if (!_licenseManager.RequestLicense("AQ_View", _licenseManager.IsEnabled("AQ_DBConCurr")))
+                return 0;
+            return 111;
+        }
+
+        /// <summary>Brings the other running copy of the program to the front.</summary>
+        private void CallActivate()
+        {
+            System.Diagnostics.Process current = System.Diagnostics.Process.GetCurrentProcess();
+            foreach (System.Diagnostics.Process other in System.Diagnostics.Process.GetProcessesByName(current.ProcessName))
+            {
+                if (other.Id != current.Id && other.MainWindowHandle != IntPtr.Zero)
+                {
+                    ShowWindow(other.MainWindowHandle, 9); // SW_RESTORE
+                    SetForegroundWindow(other.MainWindowHandle);
+                    break;
+                }
+            }
+        }
         #endregion
         #region Event Handlers
         private void MouseEnteringMainManuImage(object obj, MouseEventArgs arg)
@@ -751,6 +1056,19 @@ namespace AquariumBrowser
             }
             Mouse.OverrideCursor = null;
             SetPresTab();
+        }
+
+        private void SelectionChangedPlaylist(Object sender, SelectionChangedEventArgs args)
+        {
+            // The presentation list follows the chosen playlist or library, also while the lists
+            // are reset (disableUI); the caption is then written by the code that resets them.
+            MoviesPres movies = listBox3.ItemsSource as MoviesPres;
+            dbAquariumPlaylist playlist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+            if (movies != null && playlist != null)
+                movies.PlaylistID = playlist.ID;
+
+            if (!disableUI)
+                SetPresTab();
         }
 
         private void SelectionChangedPres(Object sender, SelectionChangedEventArgs args)

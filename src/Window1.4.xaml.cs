@@ -4,9 +4,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using System.Threading;
-using System.ComponentModel;
-using Imaging.ParseXmlUpdate;
-using Imaging.DownloadProgress;
 using Imaging.Utility;
 using Imaging.SQL;
 using System.Reflection;
@@ -573,6 +570,141 @@ namespace AquariumBrowser
                 }
             }
         }
+        /// <summary>The name made fit for a file name: each character a file name cannot hold becomes "_".</summary>
+        private static string CleanFileName(string name)
+        {
+            foreach (char c in Path.GetInvalidFileNameChars())
+            {
+                name = name.Replace(c, '_');
+            }
+            return name;
+        }
+
+        /// <summary>
+        /// The file that carries the presentation out of the program. Media the practice added is
+        /// its own file. A library presentation is carried by its stamped export in the working
+        /// folder's Export folder, named as the export worker names it. With a folder, the file is
+        /// also copied there, and a library presentation whose export is missing or older than its
+        /// media is queued for export with that folder as the copy's destination.
+        /// Returns the file (the copy when a folder is given), NotExported while the export is
+        /// still to be made, or "" when the presentation is not carried at all (a maker's
+        /// presentation, a missing file, a practice not registered, or a failed copy).
+        /// </summary>
+        public static string TryToExportPresentation(Presentation pres, string folder)
+        {
+            if (pres == null || pres.IsManufacturer)
+                return "";
+
+            if (pres.IsExternal)
+            {
+                string mediaFile = pres.MediaFile;
+                if (!File.Exists(mediaFile))
+                    return "";
+                if (folder == "")
+                    return mediaFile;
+                return CopyExportedFile(mediaFile, folder);
+            }
+
+            if (AQSettings.DrLicensed == "**" + Resource.NotEnrolled + "**" || AQSettings.DrLicensed == "")
+                return "";
+
+            string exportFolder = AQSettings.WorkingFolder + "Export\\";
+            string exportedFile = exportFolder + CleanFileName(pres.Name + (pres.Name.EndsWith(".wmv") ? "" : ".wmv"));
+
+            // The same freshness test as the export worker: the export must be newer than the media
+            // and than its narration.
+            bool current = false;
+            if (File.Exists(exportedFile))
+            {
+                DateTime exportDate = File.GetLastWriteTime(exportedFile);
+                string audioFile = AudioFileName(pres.MediaFile, pres);
+                current = File.GetLastWriteTime(pres.MediaFile) <= exportDate
+                    && (!File.Exists(audioFile) || File.GetLastWriteTime(audioFile) <= exportDate);
+            }
+
+            if (current)
+            {
+                if (folder == "")
+                    return exportedFile;
+                return CopyExportedFile(exportedFile, folder);
+            }
+
+            if (folder != "")
+                QueueExport(pres, exportFolder, folder);
+            return NotExported;
+        }
+
+        /// <summary>Copies the file into the folder (given without a closing backslash); the copy's path, or "" when it failed.</summary>
+        private static string CopyExportedFile(string file, string folder)
+        {
+            string copy = folder + "\\" + Path.GetFileName(file);
+            try
+            {
+                File.Copy(file, copy, true);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                return "";
+            }
+            return copy;
+        }
+
+        /// <summary>
+        /// Queues the presentation for the export worker: exported into exportFolder (ending in a
+        /// backslash), then copied into copyToFolder unless that is "". StartExporting starts the
+        /// worker.
+        /// </summary>
+        private void ExportPresentation(Presentation pres, string exportFolder, string copyToFolder)
+        {
+            QueueExport(pres, exportFolder, copyToFolder);
+        }
+
+        private static void QueueExport(Presentation pres, string exportFolder, string copyToFolder)
+        {
+            lock (GExportPath)
+            {
+                // A presentation already waiting for the same folders is not queued twice; the
+                // worker would export it twice, and an upload would be keyed twice.
+                Presentation[] queuedPres = GExportPres.ToArray();
+                string[] queuedPath = GExportPath.ToArray();
+                string[] queuedCopyTo = GExportCopyToPath.ToArray();
+                for (int i = 0; i < queuedPres.Length; i++)
+                {
+                    if (queuedPres[i].ID == pres.ID && queuedPath[i] == exportFolder && queuedCopyTo[i] == copyToFolder)
+                        return;
+                }
+
+                GExportPres.Enqueue(pres);
+                GExportPath.Enqueue(exportFolder);
+                GExportCopyToPath.Enqueue(copyToFolder);
+            }
+        }
+
+        /// <summary>
+        /// Starts the export worker on the queued presentations. A worker that is still running
+        /// takes the newly queued ones too, and with an empty queue nothing is started.
+        /// </summary>
+        private void StartExporting()
+        {
+            // The worker's progress dialog is shown over this window.
+            MainWin = new System.Windows.Interop.WindowInteropHelper(this).Handle;
+
+            lock (GExportPath)
+            {
+                if (GExportPath.Count == 0)
+                    return;
+            }
+
+            if (_bwExport != null && _bwExport.IsBusy)
+                return;
+
+            _bwExport = new System.ComponentModel.BackgroundWorker();
+            _bwExport.DoWork += new System.ComponentModel.DoWorkEventHandler(bw_ExportDoWork);
+            _bwExport.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bw_ExportRunWorkerCompleted);
+            _bwExport.RunWorkerAsync();
+        }
+
         #region other procs
         public void AutoPlayPlaylist(object sender, RoutedEventArgs e)
         {
@@ -715,6 +847,30 @@ namespace AquariumBrowser
 
         private void OnListViewDragEnter(object sender, DragEventArgs e)
         {
+        }
+
+        /// <summary>
+        /// The drag manager carries out a drop on the presentation list first: it moves the
+        /// presentations, or adds them to the open playlist. OnListViewDrop then saves the new
+        /// order or sets the library's flag.
+        /// </summary>
+        private void listBox3_PreviewDrop(object sender, DragEventArgs e)
+        {
+            dragMgr.listView_Drop(this, e);
+            if (dragMgr.bAskRefreshAll)
+                RefreshAll();
+        }
+
+        /// <summary>
+        /// The drag manager carries out a drop on the playlist list first: a moved playlist, or
+        /// several presentations added to the playlist under the cursor. OnListViewDrop2 then
+        /// saves the playlists' order or adds a single presentation.
+        /// </summary>
+        private void PlayListListView_PreviewDrop(object sender, DragEventArgs e)
+        {
+            dragMgr2.listViewPlaylist_Drop(this, e);
+            if (dragMgr2.bAskRefreshAll)
+                RefreshAll();
         }
 
         /// <summary>

@@ -11,27 +11,16 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using AqControlLibrary;
 using Imaging.SQL;
 using Imaging.Utility;
-using Imaging.Utility.ImageMapLib;
 using Imaging.BITS;
 using System.IO;
 using System.Xml;
 using System.Diagnostics.CodeAnalysis;
-using DataLib;
-using AQ.Networking;
 using Imaging.Utility.Licensing;
 using System.Printing;
 using AQ.Utility.Resources;
 using AQ.Utility;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Services;
-using Google.Apis.Upload;
-using Google.Apis.YouTube.v3;
-using Google.Apis.YouTube.v3.Data;
-using Microsoft.Threading.Tasks;
-using Playlist = Google.Apis.YouTube.v3.Data.Playlist;
 
 namespace AquariumBrowser
 {
@@ -642,6 +631,334 @@ namespace AquariumBrowser
                 dbConnection dc = new dbConnection();
                 dc.BackupDatabase(true);
             }
+        }
+
+        /// <summary>The presentations a menu command works on: the selected ones, else the one whose menu was opened.</summary>
+        private List<Presentation> SelectedPresentations(object sender)
+        {
+            List<Presentation> selected = new List<Presentation>();
+            foreach (object item in listBox3.SelectedItems)
+            {
+                Presentation pres = item as Presentation;
+                if (pres != null)
+                    selected.Add(pres);
+            }
+            MenuItem menuItem = sender as MenuItem;
+            if (selected.Count == 0 && menuItem != null && menuItem.Tag is Presentation)
+                selected.Add((Presentation)menuItem.Tag);
+            return selected;
+        }
+
+        /// <summary>The playlist a playlist menu command works on: the one whose menu was opened, else the selected one.</summary>
+        private dbAquariumPlaylist ClickedPlaylist(object sender)
+        {
+            MenuItem menuItem = sender as MenuItem;
+            if (menuItem != null && menuItem.Tag is dbAquariumPlaylist)
+                return (dbAquariumPlaylist)menuItem.Tag;
+            return PlayListListView.SelectedItem as dbAquariumPlaylist;
+        }
+
+        private void NewPlaylist_Click(object sender, RoutedEventArgs e)
+        {
+            PlaylistInfo dlg = new PlaylistInfo();
+            dlg.Owner = this;
+            dlg.AddNew();
+            if (dlg.ShowDialog() == true)
+                RefreshAll();
+        }
+
+        private void PlaylistProperties_Click(object sender, RoutedEventArgs e)
+        {
+            dbAquariumPlaylist playlist = ClickedPlaylist(sender);
+            if (playlist == null || playlist.IsInternalLibrary)
+                return;
+            PlaylistInfo dlg = new PlaylistInfo();
+            dlg.Owner = this;
+            dlg.setPlaylist(playlist);
+            dlg.Edit();
+            if (dlg.ShowDialog() == true)
+                RefreshAll();
+        }
+
+        private void PlaylistDelete_Click(object sender, RoutedEventArgs e)
+        {
+            dbAquariumPlaylist playlist = ClickedPlaylist(sender);
+            if (playlist == null || playlist.IsInternalLibrary)
+                return;
+            PlaylistInfo dlg = new PlaylistInfo();
+            dlg.Owner = this;
+            dlg.setPlaylist(playlist);
+            dlg.Delete();
+            if (dlg.ShowDialog() == true)
+                RefreshAll();
+        }
+
+        /// <summary>
+        /// Set As Default: a playlist becomes the default one, or stops being it; a library becomes
+        /// the one selected at start when no playlist is the default.
+        /// </summary>
+        private void PlaylistDefault_Click(object sender, RoutedEventArgs e)
+        {
+            dbAquariumPlaylist playlist = ClickedPlaylist(sender);
+            if (playlist == null)
+                return;
+            PlayList sql = new PlayList();
+            if (playlist.IsInternalLibrary)
+            {
+                int index = PlayListListView.Items.IndexOf(playlist);
+                if (index >= 0)
+                    dbAquariumPlaylists.DefaultLibraryIndex = index;
+                sql.ClearDefaultPlaylist();
+            }
+            else if (playlist.IsDefault)
+                sql.ClearDefaultPlaylist();
+            else
+                sql.SetPlaylistAsDefault(playlist.ID);
+            RefreshAll();
+        }
+
+        /// <summary>Adds media of the practice's own; it goes into the open playlist too.</summary>
+        private void AddMedia_Click(object sender, RoutedEventArgs e)
+        {
+            dbAquariumPlaylist playlist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+            PlayListItemProperties dlg = new PlayListItemProperties();
+            dlg.Owner = this;
+            dlg.selectedplaylist = playlist;
+            dlg.AddNew();
+            if (dlg.ShowDialog() == true)
+            {
+                if (playlist != null && !playlist.IsInternalLibrary)
+                {
+                    PlayList sql = new PlayList();
+                    sql.AddPlaylistItem(playlist.ID, dlg.presentationEdited);
+                }
+                RefreshAll();
+            }
+        }
+
+        private void PresentationProperties_Click(object sender, RoutedEventArgs e)
+        {
+            List<Presentation> selected = SelectedPresentations(sender);
+            if (selected.Count == 0)
+                return;
+            PlayListItemProperties dlg = new PlayListItemProperties();
+            dlg.Owner = this;
+            dlg.selectedplaylist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+            dlg.setPresentation(selected[0]);
+            dlg.Edit();
+            if (dlg.ShowDialog() == true)
+                RefreshAll();
+        }
+
+        private void RemoveFromPlaylist_Click(object sender, RoutedEventArgs e)
+        {
+            RemovePresentations(sender, false);
+        }
+
+        private void DeleteFromAq_Click(object sender, RoutedEventArgs e)
+        {
+            RemovePresentations(sender, true);
+        }
+
+        /// <summary>
+        /// Takes the selected presentations off the open playlist, or out of the program with
+        /// every playlist entry (deleteAllReferences), asking for each one. Once "do this for all"
+        /// is chosen, the remaining ones are removed without asking.
+        /// </summary>
+        private void RemovePresentations(object sender, bool deleteAllReferences)
+        {
+            List<Presentation> selected = SelectedPresentations(sender);
+            dbAquariumPlaylist playlist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+            if (selected.Count == 0 || (!deleteAllReferences && (playlist == null || playlist.IsInternalLibrary)))
+                return;
+
+            bool doForAll = false;
+            bool changed = false;
+            foreach (Presentation pres in selected)
+            {
+                PlayListItemProperties dlg = new PlayListItemProperties();
+                dlg.Owner = this;
+                dlg.selectedplaylist = playlist;
+                dlg.bDeleteAllReferences = deleteAllReferences;
+                dlg.bIsMultiple = selected.Count > 1;
+                dlg.bDoThisForAllTheItems = doForAll;
+                dlg.setPresentation(pres);
+                // With "do this for all" chosen, Delete removes the presentation at once and
+                // closes the dialog unseen.
+                dlg.Delete();
+                if (doForAll)
+                {
+                    changed = true;
+                    continue;
+                }
+                if (dlg.ShowDialog() == true)
+                    changed = true;
+                doForAll = dlg.bDoThisForAllTheItems;
+            }
+            if (changed)
+                RefreshAll();
+        }
+
+        private void Copy_Click(object sender, RoutedEventArgs e)
+        {
+            dragMgr.Copy();
+        }
+
+        /// <summary>
+        /// Copies the selected presentations and, once they are on the clipboard, takes them off
+        /// the open playlist; the libraries keep theirs.
+        /// </summary>
+        private void Cut_Click(object sender, RoutedEventArgs e)
+        {
+            dbAquariumPlaylist playlist = PlayListListView.SelectedItem as dbAquariumPlaylist;
+            List<Presentation> selected = SelectedPresentations(null);
+
+            cutOperationGoingOn = true;
+            dragMgr.Copy();
+            cutOperationGoingOn = false;
+
+            if (dragMgr.CopyOKProceedToCut && playlist != null && !playlist.IsInternalLibrary)
+            {
+                PlayList sql = new PlayList();
+                foreach (Presentation pres in selected)
+                {
+                    sql.RemovePlaylistItem(playlist.ID, pres.PlaylistItemID);
+                }
+                RefreshAll();
+            }
+        }
+
+        private void Paste_Click(object sender, RoutedEventArgs e)
+        {
+            if (dragMgr.Paste(this, e))
+                RefreshAll();
+        }
+
+        /// <summary>Hides the selected presentations, or shows them again when all of them are hidden.</summary>
+        private void Hide_Click(object sender, RoutedEventArgs e)
+        {
+            List<Presentation> selected = SelectedPresentations(sender);
+            bool hide = false;
+            foreach (Presentation pres in selected)
+                hide |= !pres.IsHidden;
+            foreach (Presentation pres in selected)
+            {
+                pres.IsHidden = hide;
+                pres.SaveToDB();
+            }
+            RefreshAll();
+        }
+
+        /// <summary>Makes the selected presentations favourites, or no longer when all of them are.</summary>
+        private void Favorite_Click(object sender, RoutedEventArgs e)
+        {
+            List<Presentation> selected = SelectedPresentations(sender);
+            bool favorite = false;
+            foreach (Presentation pres in selected)
+                favorite |= !pres.IsFavorite;
+            foreach (Presentation pres in selected)
+            {
+                pres.IsFavorite = favorite;
+                pres.SaveToDB();
+            }
+            RefreshAll();
+        }
+
+        /// <summary>
+        /// A playlist picked in the Add To Playlist submenu gets the selected presentations; its
+        /// first entry makes a new playlist for them.
+        /// </summary>
+        private void AddToPlaylist_Click(object sender, RoutedEventArgs e)
+        {
+            MenuItem picked = e.OriginalSource as MenuItem;
+            if (picked == null || picked == sender)
+                return;
+            List<Presentation> selected = SelectedPresentations(sender);
+
+            dbAquariumPlaylist playlist = picked.Header as dbAquariumPlaylist;
+            if (playlist == null)
+            {
+                PlaylistInfo dlg = new PlaylistInfo();
+                dlg.Owner = this;
+                dlg.AddNew();
+                if (dlg.ShowDialog() != true)
+                    return;
+                playlist = dlg.playlistEdited;
+            }
+
+            PlayList sql = new PlayList();
+            foreach (Presentation pres in selected)
+            {
+                sql.AddPlaylistItem(playlist.ID, pres);
+            }
+            RefreshAll();
+        }
+
+        private void Captions_Click(object sender, RoutedEventArgs e)
+        {
+            List<Presentation> selected = SelectedPresentations(sender);
+            if (selected.Count == 0)
+                return;
+            Captions captions = new Captions();
+            captions.Load(selected[0].ID, false);
+            CaptionList dlg = new CaptionList(selected[0].ID, ref captions);
+            dlg.Owner = this;
+            dlg.ShowDialog();
+            RefreshAll();
+        }
+
+        private void GeneralPreferences_Click(object sender, RoutedEventArgs e)
+        {
+            GeneralPrefs dlg = new GeneralPrefs();
+            dlg.Owner = this;
+            dlg.ShowDialog();
+            if (dlg.NeedsRefresh)
+                RefreshAll();
+        }
+
+        private void RecentlyPlayedReport_Click(object sender, RoutedEventArgs e)
+        {
+            // The report stays open beside the window; its links play through PlayThisMovie.
+            AquariumBrowser.RecentlyPlayedReport report = new AquariumBrowser.RecentlyPlayedReport();
+            report.Owner = this;
+            report.Show();
+        }
+
+        /// <summary>Opens the folder that the exports are written to.</summary>
+        private void ExportedContent_Click(object sender, RoutedEventArgs e)
+        {
+            string exportFolder = AQSettings.WorkingFolder + "Export\\";
+            Directory.CreateDirectory(exportFolder);
+            ShowSelectedInExplorer.FilesOrFolders(new string[] { exportFolder });
+        }
+
+        /// <summary>Checks the media files against the media server; the heartbeat downloads what is missing.</summary>
+        private void CheckFiles_Click(object sender, RoutedEventArgs e)
+        {
+            CheckMediaIntegrity check = new CheckMediaIntegrity();
+            check.UpdateTitle += new EventHandler(this.CallMakeTitle);
+            check.CheckMedia();
+            MakeTitle();
+        }
+
+        /// <summary>Forgets the patient that the command line selected.</summary>
+        private void PatientDeselect_Click(object sender, RoutedEventArgs e)
+        {
+            AQSettings.PatientID = "";
+            AQSettings.PatientGUID = Guid.Empty;
+            AQSettings.PatientFirstName = "";
+            AQSettings.PatientLastName = "";
+            PatientDeselectMenu.IsEnabled = false;
+            MakeTitle();
+            RefreshAll();
+        }
+
+        /// <summary>Turns looping of the played media on or off, and keeps the choice.</summary>
+        private void LoopButton_Click(object sender, RoutedEventArgs e)
+        {
+            IsLooped = !IsLooped;
+            AQSettings.LoopMedia = IsLooped;
+            SetLoopButton();
         }
 
 

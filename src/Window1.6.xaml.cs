@@ -98,8 +98,6 @@ namespace AquariumBrowser
             }
         }
 
-        private delegate void MyDelegate();
-
         #region Main Window initialization
 
         private void DownloadMenu_Click(object sender, System.Windows.RoutedEventArgs e)

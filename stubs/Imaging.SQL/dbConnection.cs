@@ -104,6 +104,12 @@ namespace Imaging.SQL
             return done;
         }
 
+        /// <summary>The ID as a quoted T-SQL literal, for comparing with a uniqueidentifier column.</summary>
+        public string sqlGUID(string id)
+        {
+            return sqlString(id);
+        }
+
         /// <summary>The text as a quoted T-SQL string literal.</summary>
         public string sqlString(string value)
         {

@@ -13,5 +13,23 @@ namespace Imaging.Utility.Licensing
         {
             return false;
         }
+
+        /// <summary>Asks for the feature's licence (a concurrent one when asked); none is granted.</summary>
+        public bool RequestLicense(string feature, bool concurrent)
+        {
+            return false;
+        }
+
+        /// <summary>Would renew the licences held (concurrent ones when asked); none is held, so nothing is renewed.</summary>
+        public bool RefreshLicenses(bool concurrent)
+        {
+            return false;
+        }
+
+        /// <summary>Would give the feature's licence back; none was granted, so nothing is released.</summary>
+        public bool ReleaseLicense(string feature, bool concurrent)
+        {
+            return false;
+        }
     }
 }

@@ -1,0 +1,9 @@
+// Stand-in for Imaging.SQL.Diagnosis, one row of the AquariumDiagnosis table.
+namespace Imaging.SQL
+{
+    public class Diagnosis
+    {
+        /// <summary>diagName.</summary>
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,92 @@
+// Stand-in for Imaging.SQL.Language, one row of the AquariumLanguages table: a language that media
+// and captions can be given in, with its key (langKey) and the default flag (langDefault).
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Imaging.SQL
+{
+    public class Language
+    {
+        internal Guid ID { get; set; }
+
+        /// <summary>langName.</summary>
+        public string Name { get; set; }
+
+        /// <summary>langKey, the suffix that the language's files carry.</summary>
+        public string Key { get; set; }
+
+        /// <summary>langDefault.</summary>
+        public bool IsDefault { get; set; }
+
+        /// <summary>langStatus.</summary>
+        public DBStatus Status { get; private set; }
+
+        /// <summary>Lists the language even when it is removed (see Languages).</summary>
+        public bool ForceVisible { get; set; }
+
+        internal const string Columns = "langID, langName, langKey, langDefault, langStatus";
+
+        internal void Fill(IDataRecord record)
+        {
+            ID = record.GetGuid(0);
+            Name = record.IsDBNull(1) ? "" : record.GetString(1);
+            Key = record.IsDBNull(2) ? "" : record.GetString(2);
+            IsDefault = !record.IsDBNull(3) && Convert.ToInt32(record.GetValue(3)) != 0;
+            Status = record.IsDBNull(4) ? DBStatus.Active : (DBStatus)Convert.ToInt32(record.GetValue(4));
+        }
+
+        /// <summary>Reads the language with that langID; false when there is none.</summary>
+        public bool Load(string langID)
+        {
+            DataTableReader reader = new dbConnection().OpenRecordset(
+                "SELECT " + Columns + " FROM AquariumLanguages WHERE langID = @id", false, new SqlParameter("@id", langID));
+            if (reader == null || !reader.Read())
+                return false;
+            Fill(reader);
+            return true;
+        }
+
+        /// <summary>Writes the name back; false when the row could not be written or another language has that name.</summary>
+        public bool SaveToDB()
+        {
+            return new dbConnection().ExecuteCommand(
+                "UPDATE AquariumLanguages SET langName = @name WHERE langID = @id " +
+                "AND NOT EXISTS (SELECT * FROM AquariumLanguages WHERE langName = @name AND langID <> @id)",
+                new SqlParameter("@id", ID),
+                new SqlParameter("@name", (object)Name ?? DBNull.Value)) > 0;
+        }
+
+        /// <summary>Writes the default flag back.</summary>
+        public bool SaveDefaultToDB()
+        {
+            return new dbConnection().ExecuteCommand(
+                "UPDATE AquariumLanguages SET langDefault = @default WHERE langID = @id",
+                new SqlParameter("@id", ID),
+                new SqlParameter("@default", (byte)(IsDefault ? 1 : 0))) > 0;
+        }
+
+        /// <summary>Marks the row removed (langStatus 0); the row stays and can be reactivated.</summary>
+        public bool RemoveFromDB()
+        {
+            return SetStatus(DBStatus.Deleted);
+        }
+
+        /// <summary>Marks a removed row live again.</summary>
+        public bool Reactivate()
+        {
+            return SetStatus(DBStatus.Active);
+        }
+
+        private bool SetStatus(DBStatus status)
+        {
+            bool done = new dbConnection().ExecuteCommand(
+                "UPDATE AquariumLanguages SET langStatus = @status WHERE langID = @id",
+                new SqlParameter("@id", ID),
+                new SqlParameter("@status", (byte)status)) > 0;
+            if (done)
+                Status = status;
+            return done;
+        }
+    }
+}
