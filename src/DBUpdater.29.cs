@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Forms;
 
 using Imaging.SQL;
+using Microsoft.Expression.Encoder;
 
 namespace AquariumBrowser
 {

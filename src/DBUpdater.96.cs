@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
+using Microsoft.Expression.Encoder;
+using Microsoft.Expression.Encoder.Profiles;
 
 namespace AquariumBrowser
 {

@@ -339,7 +339,9 @@ namespace Imaging.SQL
         /// </summary>
         public bool LoadByInternalName(bool localized)
         {
-            string column = "presDescription" + (localized ? new CultureInfo(DolphinSettings.LocaleCultureName).LCID.ToString() : "");
+            int lcid = new CultureInfo(DolphinSettings.LocaleCultureName).LCID;
+            // The columns name Spanish by its traditional-sort LCID, 1034, not es-ES's 3082.
+            string column = "presDescription" + (localized ? (lcid == 3082 ? 1034 : lcid).ToString() : "");
             DataTableReader reader = new dbConnection().OpenRecordset(
                 "SELECT TOP 1 " + Columns + " FROM AquariumPresentation WHERE " + column + " = @name", false,
                 new SqlParameter("@name", (object)Name ?? DBNull.Value));
