@@ -669,18 +669,16 @@ namespace AquariumBrowser
 
         private void PlaylistProperties_Click(object sender, RoutedEventArgs e)
         {
-            dbAquariumPlaylist playlist = ClickedPlaylist(sender);
-            if (playlist == null || playlist.IsInternalLibrary)
-                return;
-            PlaylistInfo dlg = new PlaylistInfo();
-            dlg.Owner = this;
-            dlg.setPlaylist(playlist);
-            dlg.Edit();
-            if (dlg.ShowDialog() == true)
-                RefreshAll();
+            EditOrDeletePlaylist(sender, false);
         }
 
         private void PlaylistDelete_Click(object sender, RoutedEventArgs e)
+        {
+            EditOrDeletePlaylist(sender, true);
+        }
+
+        /// <summary>Opens PlaylistInfo on the clicked user playlist, to edit or to delete it.</summary>
+        private void EditOrDeletePlaylist(object sender, bool delete)
         {
             dbAquariumPlaylist playlist = ClickedPlaylist(sender);
             if (playlist == null || playlist.IsInternalLibrary)
@@ -688,7 +686,10 @@ namespace AquariumBrowser
             PlaylistInfo dlg = new PlaylistInfo();
             dlg.Owner = this;
             dlg.setPlaylist(playlist);
-            dlg.Delete();
+            if (delete)
+                dlg.Delete();
+            else
+                dlg.Edit();
             if (dlg.ShowDialog() == true)
                 RefreshAll();
         }
