@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Globalization;
 using System.IO;
 using Imaging.Utility;
 
@@ -339,9 +338,7 @@ namespace Imaging.SQL
         /// </summary>
         public bool LoadByInternalName(bool localized)
         {
-            int lcid = new CultureInfo(DolphinSettings.LocaleCultureName).LCID;
-            // The columns name Spanish by its traditional-sort LCID, 1034, not es-ES's 3082.
-            string column = "presDescription" + (localized ? (lcid == 3082 ? 1034 : lcid).ToString() : "");
+            string column = "presDescription" + (localized ? dbConnection.UILanguageLCID.ToString() : "");
             DataTableReader reader = new dbConnection().OpenRecordset(
                 "SELECT TOP 1 " + Columns + " FROM AquariumPresentation WHERE " + column + " = @name", false,
                 new SqlParameter("@name", (object)Name ?? DBNull.Value));

@@ -23,6 +23,19 @@ namespace Imaging.SQL
             }
         }
 
+        /// <summary>
+        /// The UI language's LCID as the translated columns name it (presDescription1041 ...):
+        /// Spanish by its traditional-sort LCID, 1034, not es-ES's 3082.
+        /// </summary>
+        internal static int UILanguageLCID
+        {
+            get
+            {
+                int lcid = new System.Globalization.CultureInfo(DolphinSettings.LocaleCultureName).LCID;
+                return lcid == 3082 ? 1034 : lcid;
+            }
+        }
+
         /// <summary>Runs the batch; returns the rows it affected, or -1 when it failed.</summary>
         public int ExecuteCommand(string sql)
         {
