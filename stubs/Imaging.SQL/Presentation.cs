@@ -29,7 +29,7 @@ namespace Imaging.SQL
         /// <summary>The thumbnail's file name as stored (presThumbFile), without folder.</summary>
         public string ThumbFileName { get; set; }
 
-        /// <summary>presDolphinImage (INT): non-zero for an image, whose media file is a .daj; else a .daq.</summary>
+        /// <summary>Non-zero for a still (presMovieFile empty, presImageFile set), whose media file is a .daj; 0 for a movie's .daq.</summary>
         public int VisibleIsMovie { get; set; }
 
         /// <summary>The media file's full path in the program's media folder.</summary>
@@ -306,7 +306,7 @@ namespace Imaging.SQL
                 Name = record.IsDBNull(0) ? "" : record.GetString(0),
                 MediaFileName = movie.Length > 0 ? movie : image,
                 ThumbFileName = thumb.Length > 0 ? thumb : image,
-                VisibleIsMovie = record.IsDBNull(4) ? 0 : Convert.ToInt32(record.GetValue(4)),
+                VisibleIsMovie = movie.Length == 0 && image.Length > 0 ? 1 : 0,
                 ID = record.GetGuid(5).ToString(),
                 Label = record.IsDBNull(0) ? "" : record.GetString(0),
                 Keywords = record.IsDBNull(6) ? "" : record.GetString(6),

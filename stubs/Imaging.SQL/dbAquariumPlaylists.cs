@@ -140,13 +140,13 @@ namespace Imaging.SQL
             return "";
         }
 
-        /// <summary>Adds the playlist as a new row and gives it its new ID.</summary>
+        /// <summary>Adds the playlist as a new row and gives it its new ID; false when a playlist of that name exists.</summary>
         public bool Insert(dbAquariumPlaylist playlist)
         {
             string id = Guid.NewGuid().ToString();
             bool done = new dbConnection().ExecuteCommand(
                 "INSERT INTO AquariumPlaylists (playlistID, playlistName, playlistDescription, playlistIndex, playlistDefault) "
-                + "VALUES (@id, @name, @description, @index, @default)",
+                + "SELECT @id, @name, @description, @index, @default WHERE NOT EXISTS (SELECT * FROM AquariumPlaylists WHERE playlistName = @name)",
                 new SqlParameter("@id", id),
                 new SqlParameter("@name", (object)playlist.Name ?? DBNull.Value),
                 new SqlParameter("@description", (object)playlist.Description ?? DBNull.Value),

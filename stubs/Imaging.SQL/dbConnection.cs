@@ -36,13 +36,16 @@ namespace Imaging.SQL
             }
         }
 
-        /// <summary>Runs the batch; returns the rows it affected, or -1 when it failed.</summary>
+        /// <summary>
+        /// Runs the batch; returns the rows it affected, 1 when it ran without counting rows (DDL
+        /// only, or an IF that skipped its INSERT, UPDATE or DELETE), or -1 when it failed.
+        /// </summary>
         public int ExecuteCommand(string sql)
         {
             return ExecuteCommand(sql, null);
         }
 
-        /// <summary>Runs the batch with its values as parameters; returns the rows affected, or -1 when it failed.</summary>
+        /// <summary>Runs the batch with its values as parameters; returns as <see cref="ExecuteCommand(string)"/> does.</summary>
         public int ExecuteCommand(string sql, params SqlParameter[] parameters)
         {
             try
@@ -54,7 +57,9 @@ namespace Imaging.SQL
                     if (parameters != null)
                         cmd.Parameters.AddRange(parameters);
                     conn.Open();
-                    return cmd.ExecuteNonQuery();
+                    int rows = cmd.ExecuteNonQuery();
+                    // ExecuteNonQuery gives -1 when no INSERT, UPDATE or DELETE ran: a success.
+                    return rows == -1 ? 1 : rows;
                 }
             }
             catch (SqlException ex)
@@ -102,7 +107,8 @@ namespace Imaging.SQL
         }
 
         /// <summary>
-        /// Backs the practice database up into the working folder's Backup folder; with
+        /// Backs the practice database up into the working folder's Backup folder, keeping there the
+        /// newest [defaults] MaxDatabaseBackups (dolphin.ini, default 10) backups; with
         /// <paramref name="showResult"/> the user is told where the backup went.
         /// </summary>
         public bool BackupDatabase(bool showResult)
@@ -111,7 +117,18 @@ namespace Imaging.SQL
             System.IO.Directory.CreateDirectory(folder);
             string file = System.IO.Path.Combine(folder, DolphinSettings.SQLInitialCatalog + DateTime.Now.ToString("_yyyyMMdd_HHmmss") + ".bak");
             bool done = ExecuteCommand("DECLARE @db sysname = DB_NAME(); BACKUP DATABASE @db TO DISK = @file",
-                new SqlParameter("@file", file)) != -1;
+                new SqlParameter("@file", file)) > 0;
+            if (done)
+            {
+                int keep;
+                if (!int.TryParse(new IniClass("dolphin.ini").IniReadValue("defaults", "MaxDatabaseBackups", "10"), out keep) || keep < 1)
+                    keep = 10;
+                // The names carry the time of the backup, so in name order the oldest come first.
+                string[] backups = System.IO.Directory.GetFiles(folder, DolphinSettings.SQLInitialCatalog + "_????????_??????.bak");
+                Array.Sort(backups, StringComparer.OrdinalIgnoreCase);
+                for (int i = 0; i < backups.Length - keep; i++)
+                    System.IO.File.Delete(backups[i]);
+            }
             if (showResult)
                 System.Windows.Forms.MessageBox.Show(done ? file : "Backup failed.", "Backup");
             return done;
