@@ -1,7 +1,8 @@
 // Stand-in for Imaging.SQL.Diagnoses, the diagnosis list that the main window shows: "All" first,
-// then the AquariumDiagnosis rows by name; with a search text only the diagnoses whose name, or one
-// of whose presentations (AquariumDiagPresentation), holds the text. The list reads itself again
-// whenever the search text changes after the first Load.
+// then the AquariumDiagnosis rows by name in the UI language (dbConnection.UILanguageColumn); with
+// a search text only the diagnoses whose name (diagName), or one of whose presentations
+// (AquariumDiagPresentation), holds the text. The list reads itself again whenever the search text
+// changes after the first Load.
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -29,10 +30,11 @@ namespace Imaging.SQL
             _loaded = true;
             Clear();
             Add(new Diagnosis { Name = AQ.Utility.Resources.Resource.All });
+            string name = dbConnection.UILanguageColumn("D.diagName");
             DataTableReader reader = new dbConnection().OpenRecordset(
-                "SELECT D.diagName FROM AquariumDiagnosis D WHERE @search = '' OR D.diagName LIKE @like "
+                "SELECT " + name + " FROM AquariumDiagnosis D WHERE @search = '' OR D.diagName LIKE @like "
                 + "OR D.diagID IN (SELECT DP.diagID FROM AquariumDiagPresentation DP INNER JOIN AquariumPresentation AP ON AP.presID = DP.presID "
-                + "WHERE AP.presDescription LIKE @like OR AP.presKeywords LIKE @like) ORDER BY D.diagName", false,
+                + "WHERE AP.presDescription LIKE @like OR AP.presKeywords LIKE @like) ORDER BY " + name, false,
                 new SqlParameter("@search", _search),
                 new SqlParameter("@like", "%" + _search + "%"));
             while (reader != null && reader.Read())

@@ -3,7 +3,7 @@ namespace Imaging.SQL
 {
     public class Diagnosis
     {
-        /// <summary>diagName.</summary>
+        /// <summary>diagName in the UI language.</summary>
         public string Name { get; set; }
     }
 }

@@ -40,7 +40,7 @@ namespace Imaging.SQL
             }
         }
 
-        /// <summary>Lists only the presentations of that diagnosis (diagName); "All" or "" for all.</summary>
+        /// <summary>Lists only the presentations of that diagnosis (its name as listed); "All" or "" for all.</summary>
         public string DiagFilter
         {
             get { return _diagFilter; }
@@ -53,7 +53,7 @@ namespace Imaging.SQL
             }
         }
 
-        /// <summary>Lists only the presentations of that treatment (treatName); "All" or "" for all.</summary>
+        /// <summary>Lists only the presentations of that treatment (its name as listed); "All" or "" for all.</summary>
         public string TreatFilter
         {
             get { return _treatFilter; }

@@ -1,9 +1,10 @@
 // Stand-in for Imaging.SQL.MoviesPresNoUI: the presentations of one playlist (AquariumPlaylistItems
 // joined to AquariumPresentation, in item order) or of one of the program's libraries (see
-// dbAquariumPlaylists), narrowed by a search text, a diagnosis and a treatment, read by Load. The recently played list is the
-// host's play log, which none of the program's tables holds: with ShowAllRecentlyPlayed, Load finds
-// nothing, and the play-log filters (deleted, completed, patient, employee, dates) have nothing to
-// filter.
+// dbAquariumPlaylists), narrowed by a search text, a diagnosis and a treatment, read by Load; each
+// named by its description in the UI language (dbConnection.UILanguageColumn). The recently played
+// list is the host's play log, which none of the program's tables holds: with ShowAllRecentlyPlayed,
+// Load finds nothing, and the play-log filters (deleted, completed, patient, employee, dates) have
+// nothing to filter.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,10 +23,10 @@ namespace Imaging.SQL
         /// <summary>Lists only the presentations whose description or keywords hold the text (when Load applies it).</summary>
         public string Search { get; set; }
 
-        /// <summary>Lists only the presentations of that diagnosis (diagName); "All" or "" for all.</summary>
+        /// <summary>Lists only the presentations of that diagnosis (its name as listed); "All" or "" for all.</summary>
         public string DiagFilter { get; set; }
 
-        /// <summary>Lists only the presentations of that treatment (treatName); "All" or "" for all.</summary>
+        /// <summary>Lists only the presentations of that treatment (its name as listed); "All" or "" for all.</summary>
         public string TreatFilter { get; set; }
 
         /// <summary>Also lists the presentations the user has hidden (presHidden).</summary>
@@ -54,29 +55,36 @@ namespace Imaging.SQL
             }
             if (!string.IsNullOrEmpty(DiagFilter) && DiagFilter != AQ.Utility.Resources.Resource.All)
             {
-                filters += " AND AP.presID IN (SELECT DP.presID FROM AquariumDiagPresentation DP INNER JOIN AquariumDiagnosis D ON D.diagID = DP.diagID WHERE D.diagName = @diag)";
+                filters += " AND AP.presID IN (SELECT DP.presID FROM AquariumDiagPresentation DP INNER JOIN AquariumDiagnosis D ON D.diagID = DP.diagID WHERE "
+                    + dbConnection.UILanguageColumn("D.diagName") + " = @diag)";
                 parameters.Add(new SqlParameter("@diag", DiagFilter));
             }
             if (!string.IsNullOrEmpty(TreatFilter) && TreatFilter != AQ.Utility.Resources.Resource.All)
             {
-                filters += " AND AP.presID IN (SELECT TP.presID FROM AquariumTreatPresentation TP INNER JOIN AquariumTreatment T ON T.treatID = TP.treatID WHERE T.treatName = @treat)";
+                filters += " AND AP.presID IN (SELECT TP.presID FROM AquariumTreatPresentation TP INNER JOIN AquariumTreatment T ON T.treatID = TP.treatID WHERE "
+                    + dbConnection.UILanguageColumn("T.treatName") + " = @treat)";
                 parameters.Add(new SqlParameter("@treat", TreatFilter));
             }
             string library = dbAquariumPlaylists.LibraryCondition(PlaylistID, parameters);
+            string name = dbConnection.UILanguageColumn("presDescription");
             if (library != null)
             {
                 bool showHidden = ShowHidden || dbAquariumPlaylists.IsHiddenLibrary(PlaylistID);
                 DataTableReader libraryReader = new dbConnection().OpenRecordset(
-                    "SELECT " + Presentation.Columns + " FROM AquariumPresentation AP WHERE " + library
-                    + (showHidden ? "" : " AND ISNULL(AP.presHidden, 0) = 0") + filters + " ORDER BY AP.presDescription", false,
+                    "SELECT " + Presentation.Columns + ", " + name + " FROM AquariumPresentation AP WHERE " + library
+                    + (showHidden ? "" : " AND ISNULL(AP.presHidden, 0) = 0") + filters + " ORDER BY " + name, false,
                     parameters.ToArray());
                 while (libraryReader != null && libraryReader.Read())
-                    _items.Add(Presentation.FromRecord(libraryReader));
+                {
+                    Presentation presentation = Presentation.FromRecord(libraryReader);
+                    presentation.Name = libraryReader.IsDBNull(libraryReader.FieldCount - 1) ? "" : libraryReader.GetString(libraryReader.FieldCount - 1);
+                    _items.Add(presentation);
+                }
                 return;
             }
             parameters.Add(new SqlParameter("@playlist", (object)PlaylistID ?? DBNull.Value));
             DataTableReader reader = new dbConnection().OpenRecordset(
-                "SELECT " + Presentation.Columns + ", plitemID FROM (SELECT AP.*, API.plitemID, API.plitemIndex "
+                "SELECT " + Presentation.Columns + ", " + name + ", plitemID FROM (SELECT AP.*, API.plitemID, API.plitemIndex "
                 + "FROM AquariumPlaylistItems API INNER JOIN AquariumPresentation AP ON AP.presID = API.presID "
                 + "WHERE API.playlistID = @playlist" + (ShowHidden ? "" : " AND ISNULL(AP.presHidden, 0) = 0") + filters + ") T "
                 + "ORDER BY plitemIndex", false,
@@ -84,6 +92,7 @@ namespace Imaging.SQL
             while (reader != null && reader.Read())
             {
                 Presentation presentation = Presentation.FromRecord(reader);
+                presentation.Name = reader.IsDBNull(reader.FieldCount - 2) ? "" : reader.GetString(reader.FieldCount - 2);
                 presentation.PlaylistItemID = reader.GetGuid(reader.FieldCount - 1).ToString();
                 _items.Add(presentation);
             }

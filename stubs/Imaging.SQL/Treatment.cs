@@ -3,7 +3,7 @@ namespace Imaging.SQL
 {
     public class Treatment
     {
-        /// <summary>treatName.</summary>
+        /// <summary>treatName in the UI language.</summary>
         public string Name { get; set; }
     }
 }

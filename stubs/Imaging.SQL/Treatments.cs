@@ -1,8 +1,9 @@
 // Stand-in for Imaging.SQL.Treatments, the treatment list that the main window shows: "All" first,
-// then the AquariumTreatment rows by name; only those of one diagnosis (AquariumDiagTreatment) when
-// DiagFilter names one ("All" or "" for every treatment), and with a search text only the
-// treatments whose name, or one of whose presentations (AquariumTreatPresentation), holds the text.
-// The list reads itself again whenever a filter changes after the first Load.
+// then the AquariumTreatment rows by name in the UI language (dbConnection.UILanguageColumn); only
+// those of one diagnosis (AquariumDiagTreatment) when DiagFilter names one ("All" or "" for every
+// treatment), and with a search text only the treatments whose name (treatName), or one of whose
+// presentations (AquariumTreatPresentation), holds the text. The list reads itself again whenever
+// a filter changes after the first Load.
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -26,7 +27,7 @@ namespace Imaging.SQL
             }
         }
 
-        /// <summary>The diagnosis (diagName) whose treatments are listed; "All" or "" for all.</summary>
+        /// <summary>The diagnosis (its name as listed) whose treatments are listed; "All" or "" for all.</summary>
         public string DiagFilter
         {
             get { return _diagFilter; }
@@ -44,12 +45,14 @@ namespace Imaging.SQL
             Clear();
             Add(new Treatment { Name = AQ.Utility.Resources.Resource.All });
             string diag = _diagFilter == AQ.Utility.Resources.Resource.All ? "" : _diagFilter;
+            string name = dbConnection.UILanguageColumn("T.treatName");
             DataTableReader reader = new dbConnection().OpenRecordset(
-                "SELECT T.treatName FROM AquariumTreatment T WHERE "
-                + "(@diag = '' OR T.treatID IN (SELECT DT.treatID FROM AquariumDiagTreatment DT INNER JOIN AquariumDiagnosis D ON D.diagID = DT.diagID WHERE D.diagName = @diag)) "
+                "SELECT " + name + " FROM AquariumTreatment T WHERE "
+                + "(@diag = '' OR T.treatID IN (SELECT DT.treatID FROM AquariumDiagTreatment DT INNER JOIN AquariumDiagnosis D ON D.diagID = DT.diagID WHERE "
+                + dbConnection.UILanguageColumn("D.diagName") + " = @diag)) "
                 + "AND (@search = '' OR T.treatName LIKE @like "
                 + "OR T.treatID IN (SELECT TP.treatID FROM AquariumTreatPresentation TP INNER JOIN AquariumPresentation AP ON AP.presID = TP.presID "
-                + "WHERE AP.presDescription LIKE @like OR AP.presKeywords LIKE @like)) ORDER BY T.treatName", false,
+                + "WHERE AP.presDescription LIKE @like OR AP.presKeywords LIKE @like)) ORDER BY " + name, false,
                 new SqlParameter("@diag", diag),
                 new SqlParameter("@search", _search),
                 new SqlParameter("@like", "%" + _search + "%"));

@@ -40,16 +40,18 @@ namespace Imaging.SQL
         }
 
         // The program's own libraries, listed before the user's playlists: everything, the
-        // library's own media, the AquariumLibrary libraries by name, the media shared with the
-        // patient (AquariumShares), the favourites (presIsFavorite) and the hidden media
-        // (presHidden). A library's ID, name and description are all its name.
+        // library's own media, the AquariumLibrary libraries (named in the UI language, in libName's
+        // order so each keeps its place in every language), the media shared with the patient
+        // (AquariumShares), the favourites (presIsFavorite) and the hidden media (presHidden). A
+        // library's ID, name and description are all its name.
         private const string FavoritesLibrary = "Favorites";
         private const string HiddenLibrary = "Hidden";
 
         private static List<string> LibraryNames()
         {
             List<string> names = new List<string> { AQ.Utility.Resources.Resource.Everything, AQ.Utility.Resources.Resource.AllDolphinMedia };
-            DataTableReader reader = new dbConnection().OpenRecordset("SELECT libName FROM AquariumLibrary ORDER BY libName", false);
+            DataTableReader reader = new dbConnection().OpenRecordset(
+                "SELECT " + dbConnection.UILanguageColumn("libName") + " FROM AquariumLibrary ORDER BY libName", false);
             while (reader != null && reader.Read())
             {
                 if (!reader.IsDBNull(0) && reader.GetString(0).Trim().Length > 0)
@@ -128,7 +130,8 @@ namespace Imaging.SQL
             if (IsHiddenLibrary(library))
                 return "ISNULL(AP.presHidden, 0) = 1";
             parameters.Add(new SqlParameter("@library", library));
-            return "AP.presID IN (SELECT PL.presID FROM AquariumPresLibrary PL INNER JOIN AquariumLibrary L ON L.libID = PL.libID WHERE L.libName = @library)";
+            return "AP.presID IN (SELECT PL.presID FROM AquariumPresLibrary PL INNER JOIN AquariumLibrary L ON L.libID = PL.libID WHERE "
+                + dbConnection.UILanguageColumn("L.libName") + " = @library)";
         }
 
         /// <summary>

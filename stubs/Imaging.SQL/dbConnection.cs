@@ -128,5 +128,23 @@ namespace Imaging.SQL
         {
             return "'" + (value ?? "").Replace("'", "''") + "'";
         }
+
+        // The LCIDs whose translated columns the update steps add beside diagName, treatName,
+        // presDescription, presKeywords and libName (Update_127, 129, 139, 141, 149 and 184).
+        private static readonly int[] TranslatedLCIDs = { 1028, 1031, 1034, 1036, 1040, 1041, 1046, 1049, 1055, 2052 };
+
+        /// <summary>
+        /// The SQL expression for the column in the UI language: its translated column (e.g.
+        /// diagName1041) where the row holds a value, else the column; the column alone when the
+        /// UI language has no translated column. Read as nvarchar in the database's collation, so
+        /// the Japanese, Chinese and Russian columns' own collations neither clash nor lose text.
+        /// </summary>
+        internal static string UILanguageColumn(string column)
+        {
+            int lcid = UILanguageLCID;
+            if (Array.IndexOf(TranslatedLCIDs, lcid) < 0)
+                return column;
+            return "COALESCE(CAST(NULLIF(" + column + lcid + ", '') AS nvarchar(max)) COLLATE DATABASE_DEFAULT, CAST(" + column + " AS nvarchar(max)))";
+        }
     }
 }
