@@ -908,6 +908,72 @@ namespace AquariumBrowser
             RefreshAll();
         }
 
+        /// <summary>
+        /// Add audio file: LanguageList picks the narration's language and a file dialog its .wma,
+        /// which is copied to the name AudioFileName gives the presentation in that language.
+        /// </summary>
+        private void AddWmaMovie_Click(object sender, RoutedEventArgs e)
+        {
+            List<Presentation> selected = SelectedPresentations(sender);
+            if (selected.Count == 0)
+                return;
+            Presentation pres = selected[0];
+
+            LanguageList dlg = new LanguageList();
+            dlg.Owner = this;
+            Imaging.SQL.Language current = new Imaging.SQL.Language();
+            if (pres.LangID != "" && current.Load(pres.LangID))
+                dlg.LanguageInUse = current;
+            if (dlg.ShowDialog() != true || dlg.LanguageInUse == null)
+                return;
+
+            System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
+            ofd.Filter = "Audio files (*.wma)|*.wma";
+            ofd.Multiselect = false;
+            ofd.CheckFileExists = true;
+            if (ofd.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
+
+            string oldLangID = pres.LangID;
+            pres.LangID = dlg.LanguageInUse.ID.ToString();
+            try
+            {
+                File.Copy(ofd.FileName, AudioFileName(pres.MediaFile, pres), true);
+            }
+            catch (Exception ex)
+            {
+                pres.LangID = oldLangID;
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            pres.HasSound = true;
+            if (!pres.SaveToDB())
+                MessageBox.Show(Resource.ProblemSavingPresentation.ToString());
+            RefreshAll();
+        }
+
+        /// <summary>Delete audio: the selected presentations lose their narration file and their sound flag.</summary>
+        private void DeleteAudio_Click(object sender, RoutedEventArgs e)
+        {
+            List<Presentation> selected = SelectedPresentations(sender);
+            foreach (Presentation pres in selected)
+            {
+                try
+                {
+                    File.Delete(AudioFileName(pres.MediaFile, pres));
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    continue;
+                }
+                pres.HasSound = false;
+                if (!pres.SaveToDB())
+                    MessageBox.Show(Resource.ProblemSavingPresentation.ToString());
+            }
+            RefreshAll();
+        }
+
         private void GeneralPreferences_Click(object sender, RoutedEventArgs e)
         {
             GeneralPrefs dlg = new GeneralPrefs();

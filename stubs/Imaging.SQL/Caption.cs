@@ -26,13 +26,17 @@ namespace Imaging.SQL
 
         internal static Caption FromRecord(IDataRecord record)
         {
-            return new Caption
-            {
-                ID = record.GetGuid(0),
-                Name = record.IsDBNull(1) ? "" : record.GetString(1),
-                StartTime = record.IsDBNull(2) ? "" : record.GetString(2),
-                Status = record.IsDBNull(3) ? DBStatus.Active : (DBStatus)Convert.ToInt32(record.GetValue(3))
-            };
+            Caption caption = new Caption();
+            caption.Fill(record);
+            return caption;
+        }
+
+        internal void Fill(IDataRecord record)
+        {
+            ID = record.GetGuid(0);
+            Name = record.IsDBNull(1) ? "" : record.GetString(1);
+            StartTime = record.IsDBNull(2) ? "" : record.GetString(2);
+            Status = record.IsDBNull(3) ? DBStatus.Active : (DBStatus)Convert.ToInt32(record.GetValue(3));
         }
 
         /// <summary>Writes the text and start time back to the caption's row.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for Imaging.SQL.Language, one row of the AquariumLanguages table: a language that media
-// and captions can be given in, with its key (langKey) and the default flag (langDefault).
+// and captions can be given in, with its key (langKey) and the default flag (langDefault). Its name
+// may stand in langName or in one of the language columns (langName1041 ...).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -8,10 +9,17 @@ namespace Imaging.SQL
 {
     public class Language
     {
-        internal Guid ID { get; set; }
+        /// <summary>langID.</summary>
+        public Guid ID { get; internal set; }
 
-        /// <summary>langName.</summary>
+        /// <summary>
+        /// The name in the UI language's column (langName followed by its LCID) where that holds
+        /// one, else langName, else the one language column that holds it.
+        /// </summary>
         public string Name { get; set; }
+
+        /// <summary>The column Name was read from, which SaveToDB writes.</summary>
+        private string _nameColumn = "langName";
 
         /// <summary>langKey, the suffix that the language's files carry.</summary>
         public string Key { get; set; }
@@ -25,7 +33,11 @@ namespace Imaging.SQL
         /// <summary>Lists the language even when it is removed (see Languages).</summary>
         public bool ForceVisible { get; set; }
 
-        internal const string Columns = "langID, langName, langKey, langDefault, langStatus";
+        /// <summary>The LCIDs of the language columns, read after the first five of Columns.</summary>
+        private static readonly int[] NameLCIDs = { 1031, 1040, 1041, 1046, 1049, 2052 };
+
+        internal const string Columns = "langID, langName, langKey, langDefault, langStatus, "
+            + "langName1031, langName1040, langName1041, langName1046, langName1049, langName2052";
 
         internal void Fill(IDataRecord record)
         {
@@ -34,6 +46,22 @@ namespace Imaging.SQL
             Key = record.IsDBNull(2) ? "" : record.GetString(2);
             IsDefault = !record.IsDBNull(3) && Convert.ToInt32(record.GetValue(3)) != 0;
             Status = record.IsDBNull(4) ? DBStatus.Active : (DBStatus)Convert.ToInt32(record.GetValue(4));
+
+            _nameColumn = "langName";
+            int picked = -1;
+            int uiLCID = dbConnection.UILanguageLCID;
+            for (int i = 0; i < NameLCIDs.Length; i++)
+            {
+                if (record.IsDBNull(5 + i) || record.GetString(5 + i) == "")
+                    continue;
+                if (NameLCIDs[i] == uiLCID || (Name == "" && picked == -1))
+                    picked = i;
+            }
+            if (picked != -1 && (NameLCIDs[picked] == uiLCID || Name == ""))
+            {
+                Name = record.GetString(5 + picked);
+                _nameColumn = "langName" + NameLCIDs[picked];
+            }
         }
 
         /// <summary>Reads the language with that langID; false when there is none.</summary>
@@ -47,12 +75,12 @@ namespace Imaging.SQL
             return true;
         }
 
-        /// <summary>Writes the name back; false when the row could not be written or another language has that name.</summary>
+        /// <summary>Writes the name back to the column it was read from; false when the row could not be written or another language has that name there.</summary>
         public bool SaveToDB()
         {
             return new dbConnection().ExecuteCommand(
-                "UPDATE AquariumLanguages SET langName = @name WHERE langID = @id " +
-                "AND NOT EXISTS (SELECT * FROM AquariumLanguages WHERE langName = @name AND langID <> @id)",
+                "UPDATE AquariumLanguages SET " + _nameColumn + " = @name WHERE langID = @id " +
+                "AND NOT EXISTS (SELECT * FROM AquariumLanguages WHERE " + _nameColumn + " = @name AND langID <> @id)",
                 new SqlParameter("@id", ID),
                 new SqlParameter("@name", (object)Name ?? DBNull.Value)) > 0;
         }

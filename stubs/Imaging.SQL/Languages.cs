@@ -1,17 +1,18 @@
 // Stand-in for Imaging.SQL.Languages, all rows of the AquariumLanguages table by name. Listing it
-// gives the live languages, and the removed ones only while their ForceVisible is set.
+// gives every language, removed ones included; the view a WPF list gets from it shows the live
+// languages, and the removed ones only while their ForceVisible is set, filtering anew on each
+// Refresh.
 using System;
-using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Data;
 
 namespace Imaging.SQL
 {
-    public class Languages : IEnumerable<Language>
+    public class Languages : List<Language>, ICollectionViewFactory
     {
-        private readonly List<Language> _items = new List<Language>();
-
         public Languages()
         {
             DataTableReader reader = new dbConnection().OpenRecordset(
@@ -20,7 +21,7 @@ namespace Imaging.SQL
             {
                 Language language = new Language();
                 language.Fill(reader);
-                _items.Add(language);
+                Add(language);
             }
         }
 
@@ -36,23 +37,18 @@ namespace Imaging.SQL
             {
                 Language language = new Language();
                 if (language.Load(id.ToString()))
-                    _items.Add(language);
+                    Add(language);
             }
             return done;
         }
 
-        public IEnumerator<Language> GetEnumerator()
+        /// <summary>The view WPF lists it through: editable, and filtered by Status and ForceVisible on each Refresh.</summary>
+        public ICollectionView CreateView()
         {
-            foreach (Language language in _items)
+            return new ListCollectionView(this)
             {
-                if (language.Status != DBStatus.Deleted || language.ForceVisible)
-                    yield return language;
-            }
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+                Filter = item => ((Language)item).Status != DBStatus.Deleted || ((Language)item).ForceVisible
+            };
         }
     }
 }

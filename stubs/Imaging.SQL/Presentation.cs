@@ -140,7 +140,7 @@ namespace Imaging.SQL
         public bool HasInternalSound { get; private set; }
 
         /// <summary>langID of the narration's language in its text form, "" for none.</summary>
-        public string LangID { get; private set; } = "";
+        public string LangID { get; set; } = "";
 
         /// <summary>presEditStart and presEditEnd: the part of the movie that is shown, 0 for all of it.</summary>
         public long EditStart { get; set; }
@@ -178,12 +178,17 @@ namespace Imaging.SQL
             return true;
         }
 
-        /// <summary>Writes the hidden and favourite flags, the imaging fields and the shown part back to the presentation's row.</summary>
+        /// <summary>
+        /// Writes the hidden and favourite flags, the imaging fields, the shown part and the
+        /// narration (its language and sound flag) back to the presentation's row; presHasCaption
+        /// is kept by Captions.
+        /// </summary>
         public bool SaveToDB()
         {
             return new dbConnection().ExecuteCommand(
                 "UPDATE AquariumPresentation SET presHidden = @hidden, presIsFavorite = @favorite, presDolphinImage = @dolphinImage, "
-                + "presTimepoint = @timepoint, presDolphinImageType = @imageType, presEditStart = @start, presEditEnd = @end WHERE presID = @id",
+                + "presTimepoint = @timepoint, presDolphinImageType = @imageType, presEditStart = @start, presEditEnd = @end, "
+                + "langID = @lang, presHasSound = @sound WHERE presID = @id",
                 new SqlParameter("@id", (object)ID ?? DBNull.Value),
                 new SqlParameter("@hidden", IsHidden ? 1 : 0),
                 new SqlParameter("@favorite", (byte)(IsFavorite ? 1 : 0)),
@@ -191,7 +196,9 @@ namespace Imaging.SQL
                 new SqlParameter("@timepoint", (object)Timepoint ?? DBNull.Value),
                 new SqlParameter("@imageType", (object)DolImageType ?? DBNull.Value),
                 new SqlParameter("@start", EditStart),
-                new SqlParameter("@end", EditEnd)) > 0;
+                new SqlParameter("@end", EditEnd),
+                new SqlParameter("@lang", string.IsNullOrEmpty(LangID) ? (object)DBNull.Value : new Guid(LangID)),
+                new SqlParameter("@sound", HasSound ? 1 : 0)) > 0;
         }
 
         /// <summary>The same presentation, listed from the same playlist item (or from none).</summary>
