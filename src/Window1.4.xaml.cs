@@ -948,13 +948,13 @@ namespace AquariumBrowser
                 {
                     if (!playlist.IsInternalLibrary)
                     {
-                        // itemAddedAlready keeps one drag from adding the same item twice when the
-                        // drop is handled more than once.
-                        if (!dragMgr.itemAddedAlready)
+                        // listViewPlaylist_Drop runs first and clears itemAddedAlready on every
+                        // drop, so the item is added once when the drop is handled more than once.
+                        if (!dragMgr2.itemAddedAlready)
                         {
                             PlayList sql = new PlayList();
                             sql.AddPlaylistItem(playlist.ID, pres);
-                            dragMgr.itemAddedAlready = true;
+                            dragMgr2.itemAddedAlready = true;
                         }
                     }
                     else

@@ -933,6 +933,25 @@ namespace AquariumBrowser
             ShowSelectedInExplorer.FilesOrFolders(new string[] { exportFolder });
         }
 
+        /// <summary>Deletes the exported files; an export is made again when it is needed.</summary>
+        private void DeleteExported_Click(object sender, RoutedEventArgs e)
+        {
+            string exportFolder = AQSettings.WorkingFolder + "Export\\";
+            if (!Directory.Exists(exportFolder))
+                return;
+            foreach (string file in Directory.GetFiles(exportFolder))
+            {
+                try
+                {
+                    File.Delete(file);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                }
+            }
+        }
+
         /// <summary>Checks the media files against the media server; the heartbeat downloads what is missing.</summary>
         private void CheckFiles_Click(object sender, RoutedEventArgs e)
         {

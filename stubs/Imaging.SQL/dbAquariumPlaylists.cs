@@ -68,15 +68,15 @@ namespace Imaging.SQL
             return index >= 0 && index < names.Count ? names[index] : "";
         }
 
-        /// <summary>The place of the library that is selected when no playlist is the default ([Aquarium] DefaultLibrary in dolphin.ini).</summary>
+        /// <summary>The place of the library that is selected when no playlist is the default ([Aquarium] DefaultLibrary in the Windows folder's dolphin.ini).</summary>
         public static int DefaultLibraryIndex
         {
             get
             {
                 int index;
-                return int.TryParse(new Imaging.Utility.IniClass("dolphin.ini").IniReadValue("Aquarium", "DefaultLibrary", "0"), out index) ? index : 0;
+                return int.TryParse(Imaging.Utility.DolphinSettings.Ini.IniReadValue("Aquarium", "DefaultLibrary", "0"), out index) ? index : 0;
             }
-            set { new Imaging.Utility.IniClass("dolphin.ini").IniWriteValue("Aquarium", "DefaultLibrary", value.ToString(), false); }
+            set { Imaging.Utility.DolphinSettings.Ini.IniWriteValue("Aquarium", "DefaultLibrary", value.ToString(), false); }
         }
 
         /// <summary>The shared library is shown only while a patient is selected.</summary>

@@ -1,15 +1,16 @@
-// Stand-in for Imaging.Utility.DolphinSettings, the host's settings: read from and written to
-// dolphin.ini through IniClass.
+// Stand-in for Imaging.Utility.DolphinSettings, the host's settings: read from and written to the
+// Windows folder's dolphin.ini through IniClass.
 using System;
 using System.Globalization;
+using System.IO;
 
 namespace Imaging.Utility
 {
     public static class DolphinSettings
     {
-        private static IniClass Ini
+        internal static IniClass Ini
         {
-            get { return new IniClass("dolphin.ini"); }
+            get { return new IniClass(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "dolphin.ini")); }
         }
 
         /// <summary>The SQL Server instance that holds the practice database ([SQL] Server).</summary>

@@ -1,8 +1,10 @@
 // Stand-in for Imaging.Utility.IniClass, the host's reader and writer of its ini files (dolphin.ini).
-// A file name without a folder is looked up in the Windows folder, where the host keeps dolphin.ini.
+// A file name without a folder is the file in the program's folder (the folder of the program's
+// .exe); the host's own dolphin.ini in the Windows folder is opened by its full path.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 
 namespace Imaging.Utility
 {
@@ -14,7 +16,7 @@ namespace Imaging.Utility
         {
             _path = Path.IsPathRooted(fileName)
                 ? fileName
-                : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), fileName);
+                : Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), fileName);
         }
 
         public string IniReadValue(string section, string key, string defaultValue)

@@ -1,7 +1,8 @@
 // Stand-in for Imaging.Utility.MediaControl, the player window that shows a list of presentations
 // one after another (a renderer): a plain WPF window that plays each item's media file in turn and
-// closes after the last. The library's encoded media (.daq, .daj) is not decoded (see
-// Encryption.DAQLib), so those items are skipped.
+// closes after the last, or with LoopMedia on starts the list again until it is closed. The
+// library's encoded media (.daq, .daj) is not decoded (see Encryption.DAQLib), so those items are
+// skipped, and so is an item that fails to play.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,7 +39,7 @@ namespace Imaging.Utility
             grid.Children.Add(_still);
             Content = grid;
             _player.MediaEnded += delegate { PlayNext(); };
-            _player.MediaFailed += delegate { PlayNext(); };
+            _player.MediaFailed += delegate { _files.RemoveAt(_current--); PlayNext(); };
             _stillTimer.Interval = TimeSpan.FromSeconds(DolphinSettings.AQStillsTimeout);
             _stillTimer.Tick += delegate { _stillTimer.Stop(); PlayNext(); };
             Closed += delegate { _stillTimer.Stop(); _player.Close(); };
@@ -66,6 +67,8 @@ namespace Imaging.Utility
         private void PlayNext()
         {
             _current++;
+            if (_current >= _files.Count && DolphinSettings.AQLoopMedia)
+                _current = 0;
             if (_current >= _files.Count)
             {
                 Close();
@@ -85,6 +88,7 @@ namespace Imaging.Utility
             {
                 _still.Visibility = Visibility.Hidden;
                 _player.Visibility = Visibility.Visible;
+                _player.Stop();
                 _player.Source = new Uri(file);
                 _player.Play();
             }

@@ -1,6 +1,6 @@
 // Stand-in for Imaging.Utility.PopUpWindow, the window that shows one media file large: a plain WPF
-// window holding the still or playing the movie. A temporary copy (bTempFile) is deleted when the
-// window closes.
+// window holding the still or playing the movie, which starts again at its end while LoopMedia is
+// on. A temporary copy (bTempFile) is deleted when the window closes.
 using System;
 using System.IO;
 using System.Windows;
@@ -41,7 +41,10 @@ namespace Imaging.Utility
                 }
                 else
                 {
-                    Content = new MediaElement { Source = value, LoadedBehavior = MediaState.Play, UnloadedBehavior = MediaState.Close };
+                    MediaElement movie = new MediaElement { Source = value, LoadedBehavior = MediaState.Manual, UnloadedBehavior = MediaState.Close };
+                    movie.MediaEnded += delegate { if (DolphinSettings.AQLoopMedia) { movie.Position = TimeSpan.Zero; movie.Play(); } };
+                    movie.Play();
+                    Content = movie;
                 }
             }
         }
