@@ -224,7 +224,7 @@ namespace AquariumBrowser
         {
             foreach (Imaging.SQL.Caption myitem in OurCaptions)
             {
-                myitem.ForceVisible = false;
+                myitem.ForceVisible = true;
             }
 
             try

@@ -25,7 +25,6 @@ namespace AQ.Utility.Resources
         public static string AboutMenu => Lookup(typeof(Resource), nameof(AboutMenu));
         public static string AcceptSwitches => Lookup(typeof(Resource), nameof(AcceptSwitches));
         public static string AddAqLicense => Lookup(typeof(Resource), nameof(AddAqLicense));
-        public static string AddCaptionsMenu => Lookup(typeof(Resource), nameof(AddCaptionsMenu));
         public static string AddMediaToolTip => Lookup(typeof(Resource), nameof(AddMediaToolTip));
         public static string AddNewMedia => Lookup(typeof(Resource), nameof(AddNewMedia));
         public static string AddNewPlaylist => Lookup(typeof(Resource), nameof(AddNewPlaylist));
