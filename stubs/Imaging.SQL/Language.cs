@@ -48,19 +48,17 @@ namespace Imaging.SQL
             Status = record.IsDBNull(4) ? DBStatus.Active : (DBStatus)Convert.ToInt32(record.GetValue(4));
 
             _nameColumn = "langName";
-            int picked = -1;
             int uiLCID = dbConnection.UILanguageLCID;
             for (int i = 0; i < NameLCIDs.Length; i++)
             {
                 if (record.IsDBNull(5 + i) || record.GetString(5 + i) == "")
                     continue;
-                if (NameLCIDs[i] == uiLCID || (Name == "" && picked == -1))
-                    picked = i;
-            }
-            if (picked != -1 && (NameLCIDs[picked] == uiLCID || Name == ""))
-            {
-                Name = record.GetString(5 + picked);
-                _nameColumn = "langName" + NameLCIDs[picked];
+                // The UI language's name wins; another language's only while no name is found yet.
+                if (NameLCIDs[i] == uiLCID || Name == "")
+                {
+                    Name = record.GetString(5 + i);
+                    _nameColumn = "langName" + NameLCIDs[i];
+                }
             }
         }
 
