@@ -61,9 +61,10 @@ namespace AquariumBrowser
                     splash.Close();
                     splash.Dispose();
                     MessageBox.Show(DolphinSettings.FormatResourceString(Resource.MustUpgrade.ToString()));
-                    // Shutdown only queues the exit, so startup carries on after the message is
+                    // Shutdown only queues the exit, so startup returns here after the message is
                     // shown.
                     Shutdown();
+                    return;
                 }
 
                 fileVersion = FileVersionInfo.GetVersionInfo("aquariumcore.dll");
