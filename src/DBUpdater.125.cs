@@ -215,16 +215,16 @@ namespace AquariumBrowser
            Createtable.Append("[captStatus] [tinyint] NULL DEFAULT 1,\n");
            // Each numbered captName column holds one translated caption, alongside captName. Three
            // of the columns are 2048 characters wide and the rest are 1024.
-           Createtable.Append("[captName1031] [varchar] (1024) NULL,\n");
-           Createtable.Append("[captName1040] [varchar] (1024) NULL,\n");
-           Createtable.Append("[captName1046] [varchar] (1024) NULL,\n");
-           Createtable.Append("[captName1041] [varchar] (2048) NULL,\n");
-           Createtable.Append("[captName1049] [varchar] (1024) NULL,\n");
-           Createtable.Append("[captName2052] [varchar] (2048) NULL,\n");
-           Createtable.Append("[captName1028] [varchar] (2048) NULL,\n");
-           Createtable.Append("[captName1034] [varchar] (1024) NULL,\n");
-           Createtable.Append("[captName1036] [varchar] (1024) NULL,\n");
-           Createtable.Append("[captName1055] [varchar] (1024) NULL\n");
+           Createtable.Append("[captName1031] [nvarchar] (1024) NULL,\n");
+           Createtable.Append("[captName1040] [nvarchar] (1024) NULL,\n");
+           Createtable.Append("[captName1046] [nvarchar] (1024) NULL,\n");
+           Createtable.Append("[captName1041] [nvarchar] (2048) NULL,\n");
+           Createtable.Append("[captName1049] [nvarchar] (1024) NULL,\n");
+           Createtable.Append("[captName2052] [nvarchar] (2048) NULL,\n");
+           Createtable.Append("[captName1028] [nvarchar] (2048) NULL,\n");
+           Createtable.Append("[captName1034] [nvarchar] (1024) NULL,\n");
+           Createtable.Append("[captName1036] [nvarchar] (1024) NULL,\n");
+           Createtable.Append("[captName1055] [nvarchar] (1024) NULL\n");
            Createtable.Append(") ON [PRIMARY]\n");
            // When the table already exists, nothing inside BEGIN ... END runs.
            Createtable.Append("END\n");
