@@ -97,7 +97,18 @@ namespace AquariumBrowser
                 // and Invoke throws.
                 string sUpdateMethod = string.Format("Update_{0}", pVersion);
                 MethodInfo mInfo = this.GetType().GetMethod(sUpdateMethod);
-                mInfo.Invoke(this, null);
+                try
+                {
+                    mInfo.Invoke(this, null);
+                }
+                catch
+                {
+                    if (pDlg.Visible)
+                        pDlg.Hide();
+                    pDlg.Close();
+                    UnlockDatabase();
+                    throw;
+                }
 
                 // Re-read the version after each step; this also refreshes _needsUpdate, which is
                 // what ends the loop.
