@@ -139,7 +139,7 @@ namespace AquariumBrowser
             sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class II, Skeletal, Class 2' WHERE presDescription = 'Class II Div 1 (Skeletal)'\n");
             sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class II, Overjet, Class 2' WHERE presDescription = 'Class II Div 1 Overjet'\n");
             sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class II, Class 2' WHERE presDescription = 'Class II Div 2'\n");
-            sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class III, Underbite, Class 2' WHERE presDescription = 'Class III Dental'\n");
+            sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class III, Underbite, Class 3' WHERE presDescription = 'Class III Dental'\n");
             sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class III, Underbite, Skeletal, Lips Closed, Class 3' WHERE presDescription = 'Class III Skeletal'\n");
             sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class I, Class 1' WHERE presDescription = 'Class I Open Bite'\n");
             sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Class I, Crossbite, Class 1' WHERE presDescription = 'Class I Crossbite (Palatal)'\n");
