@@ -28,10 +28,9 @@ namespace AquariumBrowser
 
             dbConnection database = new dbConnection();
 
-            // The whole batch goes as one command, and success is judged only by a count above
-            // zero. A database where none of the old values remain returns zero and is flagged as
-            // an error instead of being moved to version 64.
-            if (database.ExecuteCommand(sb.ToString()) > 0)
+            // The whole batch goes as one command, and success is judged by a count of zero or
+            // more, so a database where none of the old values remain is still moved to version 64.
+            if (database.ExecuteCommand(sb.ToString()) >= 0)
                 SetDBVersion("64");
             else
                 UpdateError = true;
