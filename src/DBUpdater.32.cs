@@ -126,13 +126,15 @@ namespace AquariumBrowser
             query.Append("IF NOT EXISTS (SELECT * FROM AquariumTreatPresentation WHERE treatID = @treatID AND presID = @presID)\nBEGIN\n");
             query.Append("INSERT INTO AquariumTreatPresentation (tpresID, treatID, presID) VALUES (NEWID(), @treatID, @presID)\nEND\nEND\n");
 
+            // Touching the category row once makes the batch report at least one row on success.
+            query.Append("UPDATE AquariumTreatment SET treatName = treatName WHERE treatID = @treatID\n");
+
             // The generated SQL has no user input in it; every name is a fixed literal, so adding
             // a name that contains a single quote needs it doubled to keep the batch valid.
             dbConnection conn = new dbConnection();
             // ExecuteCommand's return is treated as a row count: the version advances only when
-            // the batch reports more than zero. If every link already exists, or none of the
-            // listed presentations is present, no INSERT runs and the step is flagged as failed
-            // even though the data is already as intended.
+            // the batch reports more than zero. The closing UPDATE on the category row keeps that
+            // count above zero even when no link is inserted.
             if (conn.ExecuteCommand(query.ToString()) > 0)
             {
                 // The version string is written only after this step's batch succeeds, so steps
@@ -180,14 +182,15 @@ namespace AquariumBrowser
             query.Append("IF @presID IS NOT NULL\nBEGIN\n");
             // Both deletes key only on presID, so they clear links to every diagnosis and every
             // treatment, not just this step's category. If the presentation is absent, nothing is
-            // deleted and the step may report zero rows.
+            // deleted.
             query.Append("DELETE FROM AquariumDiagPresentation WHERE presID = @presID\n");
             query.Append("DELETE FROM AquariumTreatPresentation WHERE presID = @presID\nEND\n");
+            // Touching the category row once makes the batch report at least one row on success.
+            query.Append("UPDATE AquariumTreatment SET treatName = treatName WHERE treatID = @treatID\n");
             
             dbConnection conn = new dbConnection();
-            // Same rule as Update_81: a database that already has the links, or lacks both the
-            // removed presentation and the new ones, may report zero rows and set UpdateError
-            // instead of recording version 82.
+            // Same rule as Update_81: the closing UPDATE on the category row keeps the reported
+            // count above zero whenever the batch succeeds.
             if (conn.ExecuteCommand(query.ToString()) > 0)
             {
                 SetDBVersion("82");
