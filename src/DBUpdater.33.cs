@@ -119,6 +119,7 @@ namespace AquariumBrowser
             addPresentation("Missing Maxillary Lateral Incisor",
                             "Missing lateral, lateral, missing tooth,",
                             "MissingMxLateralIncisor_Watermarked");
+            addLibrary("Orthodontics");
             foreach (string diagnosis in diagnoses)
             {
                 addDiagnosis(diagnosis);
