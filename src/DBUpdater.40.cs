@@ -21,10 +21,9 @@ namespace AquariumBrowser
             sb.Append("DELETE FROM AquariumPlaylistItems WHERE presID = @presID\n");
             sb.Append("DELETE FROM AquariumPresentation WHERE presID = @presID\n");
             Imaging.SQL.dbConnection cn = new Imaging.SQL.dbConnection();
-            // Row count covers the whole batch, so the version is set if any delete touched rows;
-            // if the presentation is already gone, @presID is null, nothing matches, and
-            // UpdateError is raised.
-            if (cn.ExecuteCommand(sb.ToString()) > 0)
+            // Row count covers the whole batch; if the presentation is already gone, @presID is
+            // null, nothing matches, and the version is still set since there is nothing to remove.
+            if (cn.ExecuteCommand(sb.ToString()) >= 0)
                 SetDBVersion("90");
             else
                 UpdateError = true;
