@@ -67,9 +67,9 @@ namespace AquariumBrowser
             // are stamped here with the current time.
             sqlString.Append ("UPDATE AquariumSearches SET searchDate = GETDATE() WHERE searchDate IS NULL\n");
             dbConnection dbCommand = new dbConnection ();
-            // With no NULL searchDate rows, zero rows are affected, so this path sets UpdateError
-            // rather than version 118.
-            if (dbCommand.ExecuteCommand (sqlString.ToString ()) > 0)
+            // With no NULL searchDate rows, zero rows are affected, which still counts as success
+            // and records version 118.
+            if (dbCommand.ExecuteCommand (sqlString.ToString ()) >= 0)
                 SetDBVersion ("118");
             else
                 UpdateError = true;
