@@ -57,13 +57,14 @@ namespace AquariumBrowser
             //fix 1041 - Japanese
             sb.Append(" IF NOT EXISTS (SELECT * FROM [" + catalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @table AND COLUMN_NAME = @col + '1041')\n");
             sb.Append(" BEGIN\n");
-            // Japanese copies get double the source length, so the cutoff is 4000 and a doubled
-            // length never passes 8000; a length of 300 gives 600, a length of 4000 gives MAX.
-            sb.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1041] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ')' ELSE 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1041] ' + @dtype + '(MAX)' END\n");
+            // Japanese copies get double the source length, so the cutoff is 4000 (2001 for
+            // nvarchar) and a doubled length never passes the type's limit; a length of 300 gives
+            // 600, a length of 4000 gives MAX.
+            sb.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1041] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ')' ELSE 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1041] ' + @dtype + '(MAX)' END\n");
             sb.Append(" exec sp_executesql @sql\n");
             // The collation is set by a second ALTER after the ADD, and it restates the same type
             // and length because ALTER COLUMN needs the full definition.
-            sb.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Japanese_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(MAX) collate Japanese_CI_AS_KS' END\n");
+            sb.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Japanese_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(MAX) collate Japanese_CI_AS_KS' END\n");
             sb.Append(" exec sp_executesql @sql\n");
             sb.Append(" END\n");
             sb.Append(" ELSE\n");
@@ -73,7 +74,7 @@ namespace AquariumBrowser
             sb.Append(" SET @sql = (SELECT collation_name FROM sys.columns WHERE OBJECT_ID IN (SELECT OBJECT_ID FROM sys.objects WHERE type = 'U' AND name = @table) AND name = @col + '1041')\n");
             sb.Append(" IF @sql = 'SQL_Latin1_General_CP1_CI_AS'\n");
             sb.Append(" BEGIN\n");
-            sb.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Japanese_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(MAX) collate Japanese_CI_AS_KS' END\n");
+            sb.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Japanese_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1041] ' + @dtype + '(MAX) collate Japanese_CI_AS_KS' END\n");
             sb.Append(" exec sp_executesql @sql\n");
             sb.Append(" END\n");
             sb.Append(" END\n");
@@ -91,11 +92,11 @@ namespace AquariumBrowser
             //correct 2052 - Simplified Chinese
             sb.Append(" IF NOT EXISTS (SELECT * FROM [" + catalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @table AND COLUMN_NAME = @col + '2052')\n");
             sb.Append(" BEGIN\n");
-            // Simplified Chinese follows the Japanese rule: double length under 4000, otherwise
-            // MAX, then Chinese_PRC_CI_AS_KS.
-            sb.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '2052] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ')' ELSE 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '2052] ' + @dtype + '(MAX)' END\n");
+            // Simplified Chinese follows the Japanese rule: double length under 4000 (2001 for
+            // nvarchar), otherwise MAX, then Chinese_PRC_CI_AS_KS.
+            sb.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '2052] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ')' ELSE 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '2052] ' + @dtype + '(MAX)' END\n");
             sb.Append(" exec sp_executesql @sql\n");
-            sb.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_PRC_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(MAX) collate Chinese_PRC_CI_AS_KS' END\n");
+            sb.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_PRC_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(MAX) collate Chinese_PRC_CI_AS_KS' END\n");
             sb.Append(" exec sp_executesql @sql\n");
             sb.Append(" END\n");
             sb.Append(" ELSE\n");
@@ -103,7 +104,7 @@ namespace AquariumBrowser
             sb.Append(" SET @sql = (SELECT collation_name FROM sys.columns WHERE OBJECT_ID IN (SELECT OBJECT_ID FROM sys.objects WHERE type = 'U' AND name = @table) AND name = @col + '2052')\n");
             sb.Append(" IF @sql = 'SQL_Latin1_General_CP1_CI_AS'\n");
             sb.Append(" BEGIN\n");
-            sb.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_PRC_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(MAX) collate Chinese_PRC_CI_AS_KS' END\n");
+            sb.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_PRC_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '2052] ' + @dtype + '(MAX) collate Chinese_PRC_CI_AS_KS' END\n");
             sb.Append(" exec sp_executesql @sql\n");
             sb.Append(" END\n");
             sb.Append(" END\n");
