@@ -296,8 +296,8 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'唇擋' WHERE presDescription = 'Lip Bumper'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'唇擋（混合齒列)' WHERE presDescription = 'Lip Bumper (mixed dentition)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'II類2分類咬合關係唇形' WHERE presDescription = 'Lip Posture Class II Div 2'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'II類咬合關係，水平重疊唇形' WHERE presDescription = 'Lip Posture Class II Overbite'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'II類咬合關係，過咬唇形' WHERE presDescription = 'Lip Posture Class II Overjet'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'II類咬合關係，過咬唇形' WHERE presDescription = 'Lip Posture Class II Overbite'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'II類咬合關係，水平重疊唇形' WHERE presDescription = 'Lip Posture Class II Overjet'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'III類咬合關係唇形' WHERE presDescription = 'Lip Posture Class III'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'錯咬唇形' WHERE presDescription = 'Lip Posture Crossbite'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'開咬唇形' WHERE presDescription = 'Lip Posture Open Bite'\n");
@@ -437,8 +437,8 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'擴弓矯正器（混合齒列）' WHERE presDescription = 'RPE (mixed dentition)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'Air Techniques ScanX X光片機操控面板' WHERE presDescription = 'ScanX Machine Button Panel Air Techniques'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'Air Techniques ScanX X光片機正面圖' WHERE presDescription = 'ScanX Machine Front Panel Air Techniques'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'Schwartz 分裂基托矯正器（上頜）' WHERE presDescription = 'Schwartz Appliance (Md)'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'Schwartz 分裂基托矯正器（下頜）' WHERE presDescription = 'Schwartz Appliance (Mx)'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'Schwartz 分裂基托矯正器（下頜）' WHERE presDescription = 'Schwartz Appliance (Md)'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'Schwartz 分裂基托矯正器（上頜）' WHERE presDescription = 'Schwartz Appliance (Mx)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'Schwartz 咬合面分裂基托矯正器（上頜）' WHERE presDescription = 'Schwartz Biteplane Appliance (Mx)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'自鎖托槽' WHERE presDescription = 'Self Ligating Bracket'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'自鎖托槽（帶鏈狀橡皮圈結紮）' WHERE presDescription = 'Self-Ligating Brackets (Elastomeric Chain Ligation)'\n");
@@ -476,9 +476,9 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 壓低切牙鈦板' WHERE presDescription = 'TAD Incisor Intrusion Plate'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 壓低臼齒（開咬病例）' WHERE presDescription = 'TAD Molar Intrusion (Open bite)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 壓低臼齒橡皮鏈' WHERE presDescription = 'TAD Molar Intrusion Chain'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 臼齒前移橡皮圈' WHERE presDescription = 'TAD Molar Protraction Chain'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 臼齒前移鈦板' WHERE presDescription = 'TAD Molar Protraction Elastic'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 臼齒前移活動裝置' WHERE presDescription = 'TAD Molar Protraction Plate'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 臼齒前移橡皮鏈' WHERE presDescription = 'TAD Molar Protraction Chain'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 臼齒前移橡皮圈' WHERE presDescription = 'TAD Molar Protraction Elastic'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 臼齒前移鈦板' WHERE presDescription = 'TAD Molar Protraction Plate'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 開咬矯正' WHERE presDescription = 'TAD Open Bite'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 開咬矯正 (Clarity 自鎖托槽)' WHERE presDescription = 'TAD Open Bite (Clarity SL)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1028 = N'TAD 開咬及牙弓過窄矯正' WHERE presDescription = 'TAD Open Bite Narrow Arch'\n");
