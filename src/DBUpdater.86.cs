@@ -99,9 +99,11 @@ namespace AquariumBrowser
             sb.Append("BEGIN\n");
             sb.Append("UPDATE AquariumPresentation SET presKeywords = 'Aligners, Clear, Inivisible, appliance, Invisalign, buttons, attachments' WHERE presID = @presID\n");
             sb.Append("END\n");
-            // The presentation is linked to 'Orthodontics' here, before the rename further down in
-            // this batch. The link follows the library row through the rename, or is removed with
-            // it if 'Dolphin Ortho' already exists.
+            // The presentation is linked to 'Dolphin Ortho' if that library already exists, else to
+            // 'Orthodontics', before the rename further down in this batch. The link follows the
+            // library row through the rename.
+            sb.Append("SET @libID = (SELECT libID FROM AquariumLibrary WHERE libName = 'Dolphin Ortho')\n");
+            sb.Append("IF (@libID IS NULL)\n");
             sb.Append("SET @libID = (SELECT libID FROM AquariumLibrary WHERE libName = 'Orthodontics')\n");
             sb.Append("IF (@libID IS NULL)\n");
             sb.Append("BEGIN\n");
