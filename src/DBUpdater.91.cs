@@ -97,10 +97,10 @@ END
                 @" UPDATE AquariumPresentation SET presDescription1046 = N'Progressão da Cárie, oclusal (molares decíduos)' WHERE presDescription = 'Progression of Decay, Occlusal (primary molars)'
 ");
             updateSQL.Append(
-                @" UPDATE AquariumPresentation SET presDescription1046 = N'ART Restauradora (molares decíduos)' WHERE presDescription = 'Restorative ART (primary anterior)'
+                @" UPDATE AquariumPresentation SET presDescription1046 = N'ART Restauradora (dentes anteriores decíduos)' WHERE presDescription = 'Restorative ART (primary anterior)'
 ");
             updateSQL.Append(
-                @" UPDATE AquariumPresentation SET presDescription1046 = N'Resina Restauradora Composite (molares decíduos)' WHERE presDescription = 'Restorative Composite (primary anterior)'
+                @" UPDATE AquariumPresentation SET presDescription1046 = N'Resina Restauradora Composite (dentes anteriores decíduos)' WHERE presDescription = 'Restorative Composite (primary anterior)'
 ");
             #endregion
 
