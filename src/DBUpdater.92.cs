@@ -152,7 +152,7 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Classe III Md. Eccesso Scheletrico (Morso Aperto con Angolo Grande)' WHERE presDescription = 'Class III Md. Skeletal Excess (High Angle Open Bite)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Classe III Mx. Insufficienza Dentale (Orrizzontale)' WHERE presDescription = 'Class III Mx. Dental Deficiency (Horizontal)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'III Mx. Insufficienza Dentale (Verticale)' WHERE presDescription = 'Class III Mx. Dental Deficiency (Vertical)'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Classe II Mx. Retrusione Dentale' WHERE presDescription = 'Class III Mx. Dental Retrusion'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Classe III Mx. Retrusione Dentale' WHERE presDescription = 'Class III Mx. Dental Retrusion'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Class III Scheletrica' WHERE presDescription = 'Class III Skeletal'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Retainer Trasparente' WHERE presDescription = 'Clear Retainer'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Retainer Trasparente (senza testo)' WHERE presDescription = 'Clear Retainer (no text)'\n");
@@ -206,7 +206,7 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Elastomeric Chain Ligation (Colored 3-3) Legante Catena Elastometrica (Colorata 3-3)' WHERE presDescription = 'Elastomeric Chain Ligation (Colored 3-3)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Elastomeric Chain Ligation (Colored full arch) Legante Catena Elastometrica (Colorata Intera Arcata)' WHERE presDescription = 'Elastomeric Chain Ligation (Colored full arch)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Elastomeric Ligation (Clear) Legante Elastometrico (Trasparente)' WHERE presDescription = 'Elastomeric Ligation (Clear)'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Legante Elastometrico (Trasparente)' WHERE presDescription = 'Elastomeric Ligation (Colored)'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Legante Elastometrico (Colorato)' WHERE presDescription = 'Elastomeric Ligation (Colored)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Legante Elastometrico (Grigio)' WHERE presDescription = 'Elastomeric Ligation (Grey)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Leganti Elastometrici Su Brackets Trasparenti(Trasparente)' WHERE presDescription = 'Elastomeric Ligation Clear brackets (Clear)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Flosser Elettrico Flosser' WHERE presDescription = 'Electric Flosser'\n");
@@ -325,8 +325,8 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Avanzamento Mandibolare Labbra Chiuse' WHERE presDescription = 'Mandibular Advancement Lips Closed'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Avanzamento Mandibolare con Genioplastica' WHERE presDescription = 'Mandibular Advancement with Genioplasty'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Espansore Mandibolare (Rimovibile)' WHERE presDescription = 'Mandibular Expander (Removable)'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Molare Inferiore (Affollamento)' WHERE presDescription = 'Mandibular First Bicuspid Extraction (Crowding)'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Molare Inferiore (Senza Affollamento)' WHERE presDescription = 'Mandibular First Bicuspid Extraction (no crowding)'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Premolare Inferiore (Affollamento)' WHERE presDescription = 'Mandibular First Bicuspid Extraction (Crowding)'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Premolare Inferiore (Senza Affollamento)' WHERE presDescription = 'Mandibular First Bicuspid Extraction (no crowding)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Retainer Mandibolare Fisso' WHERE presDescription = 'Mandibular Fixed Retainer'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Arretramento Mandibolare' WHERE presDescription = 'Mandibular Setback'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Arretramento Mandibolare Labbra Chiuse' WHERE presDescription = 'Mandibular Setback Lips Closed'\n");
@@ -340,8 +340,8 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Avanzamento Mascellare con Arretramento Mandibolare' WHERE presDescription = 'Maxillary Advancement with Mandibular Setback'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Espansore Mascellare (Rimuovibile)' WHERE presDescription = 'Maxillary Expander (Removable)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Espansione Mascellare, Arretramento Mandibolare' WHERE presDescription = 'Maxillary Expansion, Mandibular Setback'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Molare Superiore' WHERE presDescription = 'Maxillary First Bicuspid Extraction'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Molare Superiore (senza affollamento)' WHERE presDescription = 'Maxillary First Bicuspid Extraction (no crowding)'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Premolare Superiore' WHERE presDescription = 'Maxillary First Bicuspid Extraction'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Estrazione Primo Premolare Superiore (senza affollamento)' WHERE presDescription = 'Maxillary First Bicuspid Extraction (no crowding)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Retainer Mascellare Fisso' WHERE presDescription = 'Maxillary Fixed Retainer'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Impattazione Mascellare (Gummy Smile)' WHERE presDescription = 'Maxillary Impaction (Gummy Smile)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Impattazione Mascellare (Morso Aperto Scheletrico)' WHERE presDescription = 'Maxillary Impaction (Skeletal Open Bite)'\n");
@@ -378,7 +378,7 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Irrigazione Orale (senza testo)' WHERE presDescription = 'Oral Irrigation (no text)'\n");
             // The value set here is the text for whatever row has this exact English description.
             // It is not derived from the value on the line above.
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Irrigazione Orale' WHERE presDescription = 'Ormco Custom Insignia Jig'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Ormco Congegno Insigna Personalizzato' WHERE presDescription = 'Ormco Custom Insignia Jig'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Ormco Fili Personalizzati' WHERE presDescription = 'Ormco Custom Wires'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Ormco Attacchi D3' WHERE presDescription = 'Ormco D3 Bracket'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Ormco Attacchi serie Damon 3' WHERE presDescription = 'Ormco Damon 3 series bracket'\n");
@@ -442,7 +442,7 @@ namespace AquariumBrowser
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Pannello Frontale Macchina Air Techniques ScanX' WHERE presDescription = 'ScanX Machine Front Panel Air Techniques'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Apparecchio Schwartz (Mandibolare)' WHERE presDescription = 'Schwartz Appliance (Md)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Apparecchio Schwartz (Mascellare)' WHERE presDescription = 'Schwartz Appliance (Mx)'\n");
-            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Apparecchio Schwartz Biteplane (Mandibolare)' WHERE presDescription = 'Schwartz Biteplane Appliance (Mx)'\n");
+            sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Apparecchio Schwartz Biteplane (Mascellare)' WHERE presDescription = 'Schwartz Biteplane Appliance (Mx)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Attacchi Auto Leganti' WHERE presDescription = 'Self Ligating Bracket'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Attacchi Auto Leganti (Legatura Catena Elastomerica)' WHERE presDescription = 'Self-Ligating Brackets (Elastomeric Chain Ligation)'\n");
             sb.Append(" UPDATE AquariumPresentation SET presDescription1040 = N'Terapia Estrazone Seriale (Mandibolare)' WHERE presDescription = 'Serial Extraction Therapy (Md.)'\n");
