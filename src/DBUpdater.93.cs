@@ -26,24 +26,24 @@ namespace AquariumBrowser
             StringBuilder command = new StringBuilder(1024000);
 
             //pres
-            command.Append(" UPDATE AquariumPresentation SET presDescription1034 = N'Progression de carie (molaires temporaires)' WHERE presDescription = 'Progression of Decay (primary molars)'\n");
+            command.Append(" UPDATE AquariumPresentation SET presDescription1036 = N'Progression de carie (molaires temporaires)' WHERE presDescription = 'Progression of Decay (primary molars)'\n");
             // The match string must equal the stored description exactly, including the space
             // before the slash and the missing space before the parenthesis. Tidying it would stop
             // the row from matching.
-            command.Append(" UPDATE AquariumPresentation SET presDescription1034 = N'Progression de carie/Dérive Mésiale (molaires temporaires)' WHERE presDescription = 'Progression of Decay /Mesial Drift(primary molars)'\n");
+            command.Append(" UPDATE AquariumPresentation SET presDescription1036 = N'Progression de carie/Dérive Mésiale (molaires temporaires)' WHERE presDescription = 'Progression of Decay /Mesial Drift(primary molars)'\n");
             // The same videos get their Chinese columns filled further down, keyed on these same
             // English strings. A change to a key here must be repeated there.
-            command.Append(" UPDATE AquariumPresentation SET presDescription1034 = N'Progression de carie, Occlusale (molaires temporaires)' WHERE presDescription = 'Progression of Decay, Occlusal (primary molars)'\n");    
-            command.Append(" UPDATE AquariumPresentation SET presDescription1034 = N'Restauration antérieure (dent temporaire antérieure)' WHERE presDescription = 'Restorative ART (primary anterior)'\n");
-            command.Append(" UPDATE AquariumPresentation SET presDescription1034 = N'Restauration composite antérieure (dent temporaire antérieure)' WHERE presDescription = 'Restorative Composite (primary anterior)'\n");
+            command.Append(" UPDATE AquariumPresentation SET presDescription1036 = N'Progression de carie, Occlusale (molaires temporaires)' WHERE presDescription = 'Progression of Decay, Occlusal (primary molars)'\n");    
+            command.Append(" UPDATE AquariumPresentation SET presDescription1036 = N'Restauration antérieure (dent temporaire antérieure)' WHERE presDescription = 'Restorative ART (primary anterior)'\n");
+            command.Append(" UPDATE AquariumPresentation SET presDescription1036 = N'Restauration composite antérieure (dent temporaire antérieure)' WHERE presDescription = 'Restorative Composite (primary anterior)'\n");
             // Keyword matches compare the whole stored string. Every video sharing this exact
             // keyword list gets the same translation, not just one.
-            command.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'carie, molaire, cavité, caries' WHERE presKeywords = 'decay, molar, cavity, caries'\n");
-            command.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'carie, molaire, dérive mésiale, cavité, caries' WHERE presKeywords = 'decay, molar, mesial drift, cavity, caries'\n");
+            command.Append(" UPDATE AquariumPresentation SET presKeywords1036 = N'carie, molaire, cavité, caries' WHERE presKeywords = 'decay, molar, cavity, caries'\n");
+            command.Append(" UPDATE AquariumPresentation SET presKeywords1036 = N'carie, molaire, dérive mésiale, cavité, caries' WHERE presKeywords = 'decay, molar, mesial drift, cavity, caries'\n");
             // This equality match does not overlap with the shorter 'restoration, filling' list on
             // the next line, so running the two in either order gives the same result.
-            command.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'restauration, obturation, prothèse, antérieure' WHERE presKeywords = 'restoration, filling, ART, anterior'\n");
-            command.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'restauration, obturation' WHERE presKeywords = 'restoration, filling'\n");
+            command.Append(" UPDATE AquariumPresentation SET presKeywords1036 = N'restauration, obturation, prothèse, antérieure' WHERE presKeywords = 'restoration, filling, ART, anterior'\n");
+            command.Append(" UPDATE AquariumPresentation SET presKeywords1036 = N'restauration, obturation' WHERE presKeywords = 'restoration, filling'\n");
 
             // Without the N prefix the Chinese text would be a non-Unicode literal, converted
             // through the database code page and likely stored as question marks. Every translated
