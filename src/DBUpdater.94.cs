@@ -85,8 +85,8 @@ namespace AquariumBrowser
             strSQL.Append(" UPDATE AquariumPresentation SET presDescription1034 = N'Restaurador de Amalgama (molar temporal)' WHERE presDescription = 'Restorative Amalgam (primary molar)'\n");
             strSQL.Append(" UPDATE AquariumPresentation SET presDescription1034 = N'Aparato Tandem Modificado' WHERE presDescription = 'Modified Tandem Appliance'\n");
 
-            strSQL.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'carie, cavité, caries' WHERE presKeywords = 'decay, cavity, caries'\n");
-            strSQL.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'restauration, obturation, restauration' WHERE presKeywords = 'restoration, filling, restoration'\n");
+            strSQL.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'caries, cavidad, caries' WHERE presKeywords = 'decay, cavity, caries'\n");
+            strSQL.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'restauración, obturación, restauración' WHERE presKeywords = 'restoration, filling, restoration'\n");
             strSQL.Append(" UPDATE AquariumPresentation SET presKeywords1034 = N'Protrusión, aparato, tiro inverso, protracción, expansión, expandir, mordida abierta,' WHERE presKeywords = 'Protrusion, appliance, reverse pull, protraction, expansion, expander, underbite,'\n");
 
             // Japanese
