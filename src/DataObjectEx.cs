@@ -121,6 +121,7 @@ namespace AquariumBrowser
             catch (Exception ex)
             {
                 Console.WriteLine("GetDataHere, exception: {0}", ex.Message);
+                throw;
             }
         }
 
@@ -215,8 +216,10 @@ namespace AquariumBrowser
                     }
 					Byte[] Contents = new Byte[si.FileSize];
 					
-					BinaryReader bwSource = new BinaryReader(File.OpenRead(si.SourceFileName));
-					int ret = bwSource.Read(Contents, 0, (int)si.FileSize);
+					using (BinaryReader bwSource = new BinaryReader(File.OpenRead(si.SourceFileName)))
+					{
+						int ret = bwSource.Read(Contents, 0, (int)si.FileSize);
+					}
 					
 					// An empty file is sent as one zero byte.
 					if (Contents.Length == 0)
@@ -230,6 +233,7 @@ namespace AquariumBrowser
 			catch( Exception e )
 			{
 				Console.WriteLine( "File didn't copy, exception: {0}", e.Message );
+				throw;
 			}
 
             return fileContents;
