@@ -89,11 +89,12 @@ namespace AquariumBrowser
                 Result = ExportResults.Cancel;
             }
 
-            // If the user answers No to overwriting, the window stays open but Result is already
-            // External, so a later close still reports External with that path. When the save
+            // If the user answers No to overwriting, the window stays open and Result goes back
+            // to Cancel, so a later close reports Cancel. When the save
             // dialog was cancelled, the check runs on the previous ExportPath.
             if (System.IO.File.Exists(this.ExportPath) && MessageBox.Show(AQ.Utility.Resources.Resource.FileExists.ToString(), AQ.Utility.Resources.Resource.FileExistsCaption.ToString(), MessageBoxButton.YesNo) == MessageBoxResult.No)
             {
+                Result = ExportResults.Cancel;
                 return;
             }
             Close();
