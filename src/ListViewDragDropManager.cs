@@ -946,7 +946,8 @@ namespace AquariumBrowser
                             e.Effects = DragDropEffects.Move;
                             System.Windows.Data.ListCollectionView lcv = this.listView.ItemsSource as System.Windows.Data.ListCollectionView;
 
-                            lcv.Refresh();
+                            if (lcv != null)
+                                lcv.Refresh();
                             return true;
                         }
                     }
@@ -1130,7 +1131,7 @@ namespace AquariumBrowser
                         // FileDrop is added only when at least one file was exported; the text
                         // payload is always added.
                         if (counter > 0)
-                            s.SetData(DataFormats.FileDrop, files);
+                            s.SetData(DataFormats.FileDrop, files.Take(counter).ToArray());
 
                         s.SetData(DataFormats.StringFormat, fileName);
                         // now, everything is ready:
@@ -1280,7 +1281,7 @@ namespace AquariumBrowser
                 if (bFirstTime)
                 {
                     if (counter > 0)
-                        s.SetData(DataFormats.FileDrop, files);
+                        s.SetData(DataFormats.FileDrop, files.Take(counter).ToArray());
 
                     s.SetData(DataFormats.StringFormat, fileName);
 
