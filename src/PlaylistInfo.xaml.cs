@@ -129,13 +129,13 @@ namespace AquariumBrowser
                 // separate step.
                 this.DialogResult = true;
 
-                // In edit mode, an unchecked box clears the default. Adding never clears it.
+                // In edit mode, unchecking the box on the default playlist clears the default. Adding never clears it.
                 if (isDefaultPlaylist.IsChecked == true)
                 {
                     PlayList setplaylist = new PlayList();
                     setplaylist.SetPlaylistAsDefault(playlistEdited.ID);
                 }
-                else
+                else if (playlistEdited.IsDefault)
                 {
                     PlayList clearplaylist = new PlayList();
                     clearplaylist.ClearDefaultPlaylist();
