@@ -115,6 +115,7 @@ namespace AquariumBrowser
                                 long fileSizeLocal = fi.Length;
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName;
                                 string fileTempExport = System.IO.Path.GetTempFileName();
+                                File.Delete(fileTempExport);
                                 fileServer += checkServer;
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 int fileSizeServer = 0;
@@ -159,6 +160,7 @@ namespace AquariumBrowser
                                  
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.ThumbFileName;
                                 string fileTempExport = System.IO.Path.GetTempFileName();
+                                File.Delete(fileTempExport);
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 int fileSizeServer = 0;
                                 WebRequest mywebRequest = HttpWebRequest.Create(fileServer);
