@@ -98,6 +98,7 @@ namespace AquariumBrowser
             s += "\n\n\r\n";
             foreach (Presentation p in _mediaList)
             {
+                if (p.InternalLogEntry == null) continue;
                 s += p.InternalLogEntry.StartTime.ToString() + "\t" + p.InternalLogEntry.Percent.ToString() + "\t" + p.InternalLogEntry.Note + "\r\n";
             }
             Clipboard.SetText(s);
