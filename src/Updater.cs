@@ -313,10 +313,10 @@ namespace AquariumBrowser
                             File.Move(LocalDownloadedName, newLocalPath);
                         }
                     }
+                    AppMustRestart = true;
+                    MsgBox(0, DolphinSettings.FormatResourceString(AQ.Utility.Resources.Resource.DolphinAutoUpdater.ToString()), AQ.Utility.Resources.Resource.DolphinAutoUpdaterCaption.ToString(),
+                        MB_ICONEXCLAMATION | MB_SYSTEMMODAL);
                 }
-                AppMustRestart = true;
-                MsgBox(0, DolphinSettings.FormatResourceString(AQ.Utility.Resources.Resource.DolphinAutoUpdater.ToString()), AQ.Utility.Resources.Resource.DolphinAutoUpdaterCaption.ToString(),
-                    MB_ICONEXCLAMATION | MB_SYSTEMMODAL);
             }
             catch (System.Exception e)
             {
@@ -486,7 +486,7 @@ namespace AquariumBrowser
             Trace.WriteLine("*** Downloading media files ***");
             try
             {
-                if (this._needsUpdate || this.MediaVersionNumberTarget == -1)
+                if (this._needsUpdate || this.MediaVersionNumberTarget == -1 || this._dbMediaVersion < this.MediaVersionNumberTarget)
                 {
                     int totalFiles = downloadFileList.Count;
                     int fileCounter = 1;
