@@ -251,6 +251,7 @@ namespace AquariumBrowser
                         }
                         if (!bAbortExport)
                         {
+                            bool bPlaylistSaved = false;
                             try
                             {
                                 // The playlist is saved first. The autorun file and the icon copy
@@ -258,6 +259,7 @@ namespace AquariumBrowser
                                 // playlist file is already on disk and the error only reaches the
                                 // console.
                                 mediaDoc.Save(ES.PublishPath);
+                                bPlaylistSaved = true;
 
                                 string autorun = "[autorun]\r\nshellexecute=aq.wpl\r\nicon=Dolphin Aquarium Video.ico,0";
                                 // The autorun shellexecute line is pointed at the saved playlist
@@ -276,6 +278,10 @@ namespace AquariumBrowser
                             catch (Exception except)
                             {
                                 Console.WriteLine(except.Message);
+                                if (!bPlaylistSaved)
+                                {
+                                    MessageBox.Show(except.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
+                                }
                             }
                         }
                         // Export jobs queued by TryToExportPresentation start here, whether or not
@@ -563,6 +569,7 @@ namespace AquariumBrowser
                         catch (Exception exc)
                         {
                             Console.WriteLine(exc.Message);
+                            MessageBox.Show(exc.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
                         }
                         break;
                     case ExportSettings.ExportResults.Cancel:
