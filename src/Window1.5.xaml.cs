@@ -200,6 +200,7 @@ namespace AquariumBrowser
                     {   //Remove From Playlist
                         // In an internal library, Remove From Playlist is taken out of the menu
                         // rather than disabled.
+                        mnu.Visibility = Visibility.Visible;
                         if(isInt)
                             Free.Add(item);
                     }
@@ -279,13 +280,14 @@ namespace AquariumBrowser
 
                     if (mnu.Name == "AddToSharedMenu")
                     {
+                        mnu.Visibility = Visibility.Visible;
                         if (isShared)
                             mnu.Header = Resource.RemoveFromSharedMenu.ToString();
                         else
                         {
                             mnu.Header = Resource.AddToSharedMenu.ToString();
                             // Adding to the shared library needs a selected patient. With no
-                            // patient ID the item is removed, while the "remove" form stays.
+                            // patient ID the item is hidden, while the "remove" form stays.
                             if(AQSettings.PatientID=="")
                                 Free.Add(item);
                         }
@@ -299,11 +301,11 @@ namespace AquariumBrowser
 
 
             }
-            // Removing from the live ContextMenu lasts past this opening, so a removed item stays
-            // gone the next time the menu opens.
+            // Items are collapsed rather than removed, and are made visible again above on each
+            // opening when they apply.
             foreach (object o in Free)
             {
-                menu.Items.Remove(o);
+                (o as MenuItem).Visibility = Visibility.Collapsed;
             }
 
                 
