@@ -41,14 +41,14 @@ namespace AquariumBrowser
             sbsql.Append(" IF NOT EXISTS (SELECT * FROM [" + catalog + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @table AND COLUMN_NAME = @col + '1028')\n");
             sbsql.Append(" BEGIN\n");
             // Capacity is doubled for the copy, so a 100-character column gets a 200-character
-            // copy. A capacity of 4000 or more, or -1 for (MAX) columns, gives a (MAX) copy
-            // instead of an oversized fixed length.
-            sbsql.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1028] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ')' ELSE 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1028] ' + @dtype + '(MAX)' END\n");
+            // copy. A capacity of 4000 or more (2001 or more for nvarchar), or -1 for (MAX)
+            // columns, gives a (MAX) copy instead of an oversized fixed length.
+            sbsql.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1028] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ')' ELSE 'alter table [' + @schema + '].[' + @table + '] add [' + @col + '1028] ' + @dtype + '(MAX)' END\n");
             sbsql.Append(" exec sp_executesql @sql\n");
             // The new copy is created first without a collation and then altered to
             // Chinese_Taiwan_Bopomofo_CI_AS_KS, so both statements must run in this order for a
             // freshly added column.
-            sbsql.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_Taiwan_Bopomofo_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(MAX) collate Chinese_Taiwan_Bopomofo_CI_AS_KS' END\n");
+            sbsql.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_Taiwan_Bopomofo_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(MAX) collate Chinese_Taiwan_Bopomofo_CI_AS_KS' END\n");
             sbsql.Append(" exec sp_executesql @sql\n");
             sbsql.Append(" END\n");
             sbsql.Append(" ELSE\n");
@@ -59,7 +59,7 @@ namespace AquariumBrowser
             sbsql.Append(" SET @sql = (SELECT collation_name FROM sys.columns WHERE OBJECT_ID IN (SELECT OBJECT_ID FROM sys.objects WHERE type = 'U' AND name = @table) AND name = @col + '1028')\n");
             sbsql.Append(" IF @sql = 'SQL_Latin1_General_CP1_CI_AS'\n");
             sbsql.Append(" BEGIN\n");
-            sbsql.Append(" SELECT @sql = CASE WHEN @capacity < 4000 AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_Taiwan_Bopomofo_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(MAX) collate Chinese_Taiwan_Bopomofo_CI_AS_KS' END\n");
+            sbsql.Append(" SELECT @sql = CASE WHEN @capacity < CASE WHEN @dtype = 'nvarchar' THEN 2001 ELSE 4000 END AND @capacity > 0 THEN 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(' + CAST((@capacity*2) as VARCHAR(255)) + ') collate Chinese_Taiwan_Bopomofo_CI_AS_KS' ELSE 'alter table [' + @schema + '].[' + @table + '] alter column [' + @col + '1028] ' + @dtype + '(MAX) collate Chinese_Taiwan_Bopomofo_CI_AS_KS' END\n");
             sbsql.Append(" exec sp_executesql @sql\n");
             sbsql.Append(" END\n");
             sbsql.Append(" END\n");
