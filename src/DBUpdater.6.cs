@@ -326,7 +326,7 @@ namespace AquariumBrowser {
             int rowsAffected = dbCon.ExecuteCommand(commandString.ToString());
 
             // update the version number to indicate a successful update
-            if (rowsAffected > 0)
+            if (rowsAffected >= 0)
                 SetDBVersion("18");
             else
                 UpdateError = true;

@@ -381,7 +381,7 @@ namespace AquariumBrowser
 
             dbConnection conn = new dbConnection();
             int retVal = conn.ExecuteCommand(qry.ToString());
-            if (retVal > 0)
+            if (retVal >= 0)
             {
                 SetDBVersion("25");
             }
@@ -519,7 +519,7 @@ namespace AquariumBrowser
 
             dbConnection conn = new dbConnection();
             int retVal = conn.ExecuteCommand(qry.ToString());
-            if (retVal > 0)
+            if (retVal >= 0)
             {
                 SetDBVersion("28");
             }

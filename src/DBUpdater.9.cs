@@ -27,9 +27,10 @@ namespace AquariumBrowser
             sbsql.Append("DELETE FROM AquariumPlaylistItems WHERE presID = @presID\n");
             dbConnection DBC = new dbConnection();
             int iRetVal = DBC.ExecuteCommand(sbsql.ToString());
-            // Only a positive return from ExecuteCommand records version 30. Any other value sets
-            // UpdateError and leaves the stored version unchanged.
-            if (iRetVal > 0)
+            // A return of zero or more records version 30, so a presentation already removed still
+            // counts as done; a failed batch sets UpdateError and leaves the stored version
+            // unchanged.
+            if (iRetVal >= 0)
             {
                 SetDBVersion("30");
             }
