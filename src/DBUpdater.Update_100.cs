@@ -39,10 +39,10 @@ namespace AquariumBrowser
             SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemEditEnd] BIGINT\n");
             SQLCreateDB.Append("END\n");
 
-            dbConnection mUpgrader = new dbConnection();
+            dbConnection conn = new dbConnection();
             // Version 100 is recorded only when ExecuteCommand returns a positive result;
             // otherwise UpdateError is set.
-            if (mUpgrader.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
+            if (conn.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
                 UpdateError = true;
             else
                 SetDBVersion("100");

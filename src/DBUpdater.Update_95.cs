@@ -34,10 +34,10 @@ namespace AquariumBrowser
             SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presEditEnd] BIGINT\n");
             SQLCreateDB.Append("END\n");
 
-            dbConnection mUpgrader = new dbConnection();
+            dbConnection conn = new dbConnection();
             // A result of zero or less sets UpdateError and leaves the version unchanged; only a
             // positive result records version 95.
-            if (mUpgrader.ExecuteCommand(SQLCreateDB.ToString() ) <= 0)
+            if (conn.ExecuteCommand(SQLCreateDB.ToString() ) <= 0)
                 UpdateError = true;
             else
                 SetDBVersion("95");

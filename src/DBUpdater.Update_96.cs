@@ -21,9 +21,9 @@ namespace AquariumBrowser
             SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presIsFavorite] TINYINT\n");
             SQLCreateDB.Append("END\n");
 
-            dbConnection mUpgrader = new dbConnection();
+            dbConnection conn = new dbConnection();
             // The version is set to 96 only when ExecuteCommand returns a positive value.
-            if (mUpgrader.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
+            if (conn.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
                 UpdateError = true;
             else
                 SetDBVersion("96");

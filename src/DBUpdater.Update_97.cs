@@ -28,8 +28,8 @@ namespace AquariumBrowser
             SQLCreateDB.Append(") ON [PRIMARY]\n");
             SQLCreateDB.Append("END\n");
 
-            dbConnection mUpgrader = new dbConnection();
-            if (mUpgrader.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
+            dbConnection conn = new dbConnection();
+            if (conn.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
                 UpdateError = true;
             else
                 SetDBVersion("97");

@@ -18,9 +18,9 @@ namespace AquariumBrowser
             SQLCreateDB.Append("VALUES (NEWID(), 'English', '', 1, 1)\n");
             SQLCreateDB.Append("END\n");
 
-            dbConnection mUpgrader = new dbConnection();
+            dbConnection conn = new dbConnection();
             // On failure UpdateError is set and version 98 is not recorded.
-            if (mUpgrader.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
+            if (conn.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
                 UpdateError = true;
             else
                 SetDBVersion("98");
