@@ -53,10 +53,10 @@ namespace AquariumBrowser
             sbCommand.Append("CLOSE @cur\n");
             sbCommand.Append("END\n");
 
-            dbConnection obj = new dbConnection();
+            dbConnection conn = new dbConnection();
             // The version is recorded only when ExecuteCommand returns more than zero; any other
             // result sets UpdateError and leaves the version as it was.
-            if (obj.ExecuteCommand(sbCommand.ToString()) > 0)
+            if (conn.ExecuteCommand(sbCommand.ToString()) > 0)
             {
                 SetDBVersion("104");
             }
@@ -88,10 +88,10 @@ namespace AquariumBrowser
             sbCommand.Append("END\n");
 
            
-            dbConnection obj = new dbConnection();
+            dbConnection conn = new dbConnection();
             // The same rule as in Update_104 applies: only a result above zero records version
             // 105.
-            if (obj.ExecuteCommand(sbCommand.ToString()) > 0)
+            if (conn.ExecuteCommand(sbCommand.ToString()) > 0)
             {
                 SetDBVersion("105");
             }

@@ -1473,12 +1473,12 @@ UPDATE AquariumPresentation SET presKeywords = 'Retainer, clear, laterals, incis
             // one exact presDescription, so a database holding none of those titles runs them
             // without error and without changing a row. These updates also replace keywords
             // wholesale, and they run after the video blocks.
-            dbConnection Gauntlet = new dbConnection();
+            dbConnection conn = new dbConnection();
             // The whole script, all three video blocks plus the three retainer keyword updates,
             // goes out as one command text and yields one Int32. A failure anywhere is reported
             // only through that single value, with no indication of which block was affected. The
             // SQL text itself opens no transaction.
-            Int32 success = Gauntlet.ExecuteCommand(sb.ToString());
+            Int32 success = conn.ExecuteCommand(sb.ToString());
             // Only a strictly positive result counts as success. Zero or a negative value takes
             // the error branch and leaves the stored schema version unchanged.
             if (success > 0)

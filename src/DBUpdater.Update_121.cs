@@ -221,11 +221,11 @@ namespace AquariumBrowser
 
             // The whole batch is sent as one command text through this connection object. This
             // keeps the DECLAREd variables in scope for every statement.
-            dbConnection e = new dbConnection();
+            dbConnection conn = new dbConnection();
 
             // The shown code treats only a positive return as success. Zero or a negative value
             // skips the version step and sets UpdateError instead.
-            if (e.ExecuteCommand(commands.ToString()) > 0)
+            if (conn.ExecuteCommand(commands.ToString()) > 0)
             {
                 // Recorded only on the success path, so a failed batch does not mark the database
                 // as version 121. The version is passed as text.

@@ -96,14 +96,14 @@ namespace AquariumBrowser
 			sb.Append(" UPDATE AquariumTreatment SET treatName1041 = N'外科矯正' WHERE treatName = 'Surgery'\n");
 			sb.Append(" UPDATE AquariumTreatment SET treatName1041 = N'アンカースクリュー（TAD）' WHERE treatName = 'TAD'\n");
 
-			dbConnection cnt = new dbConnection();
+			dbConnection conn = new dbConnection();
 
 			// ExecuteCommand's return value decides success; the version is recorded only when it
 			// is greater than zero. The batch is one string of many UPDATE statements, so what
 			// that count reflects for a multi-statement batch depends on dbConnection, which is
 			// not visible here; a batch whose WHERE clauses match no rows can still leave the
 			// version unchanged.
-			if (cnt.ExecuteCommand(sb.ToString()) > 0)
+			if (conn.ExecuteCommand(sb.ToString()) > 0)
 			{
 				/**
 				 * DB Version change
@@ -295,13 +295,13 @@ namespace AquariumBrowser
 
 			// The whole script is sent as one batch, so the DECLAREs at the top are in scope for
 			// every block that follows.
-			dbConnection cnt = new dbConnection();
+			dbConnection conn = new dbConnection();
 
 			// The version is recorded only when ExecuteCommand returns more than zero. Every block
 			// in this batch is guarded by IF NOT EXISTS or by a lookup, so on a database that
 			// already holds these rows the batch may change little, and the count dbConnection
 			// reports for such a run decides whether 174 is written or UpdateError is set.
-			if (cnt.ExecuteCommand(sb.ToString()) > 0)
+			if (conn.ExecuteCommand(sb.ToString()) > 0)
 			{
 				/**
 				 * DB Version change

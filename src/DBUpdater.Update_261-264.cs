@@ -131,8 +131,8 @@ namespace AquariumBrowser
             sbNews.Append(" " + AQ.Utility.Resources.VideoNov22.Nov22br_key4 + "\n");
             sbNews.Append(" " + AQ.Utility.Resources.VideoNov22.Nov22br_key5 + "\n");
 
-            dbConnection cb = new dbConnection();
-            int nRet = cb.ExecuteCommand(sbNews.ToString());
+            dbConnection conn = new dbConnection();
+            int nRet = conn.ExecuteCommand(sbNews.ToString());
             // A result of zero or less counts as failure. The recorded version stays unchanged and
             // UpdateError is raised instead.
             if (nRet > 0)
@@ -159,8 +159,8 @@ namespace AquariumBrowser
             sbNews.Append(Imaging.Utility.DolphinSettings.FormatResourceString(AQ.Utility.Resources.VideoFeb23.New2));
             sbNews.Append(Imaging.Utility.DolphinSettings.FormatResourceString(AQ.Utility.Resources.VideoFeb23.New3));
 
-            dbConnection cb = new dbConnection();
-            int nRet = cb.ExecuteCommand(sbNews.ToString());
+            dbConnection conn = new dbConnection();
+            int nRet = conn.ExecuteCommand(sbNews.ToString());
             if (nRet > 0)
             {
                 SetDBVersion("262");
@@ -183,8 +183,8 @@ namespace AquariumBrowser
             sbNews.Append(Imaging.Utility.DolphinSettings.FormatResourceString(AQ.Utility.Resources.VideoFeb23.Change3));
             sbNews.Append(Imaging.Utility.DolphinSettings.FormatResourceString(AQ.Utility.Resources.VideoFeb23.Change4));
 
-            dbConnection cb = new dbConnection();
-            int nRet = cb.ExecuteCommand(sbNews.ToString());
+            dbConnection conn = new dbConnection();
+            int nRet = conn.ExecuteCommand(sbNews.ToString());
             if (nRet > 0)
             {
                 SetDBVersion("263");
@@ -243,8 +243,8 @@ namespace AquariumBrowser
             sbNews.Append(" " + AQ.Utility.Resources.VideoFeb23.Feb23fr_key1 + "\n");
             sbNews.Append(" " + AQ.Utility.Resources.VideoFeb23.Feb23fr_key2 + "\n");
 
-            dbConnection cb = new dbConnection();
-            int nRet = cb.ExecuteCommand(sbNews.ToString());
+            dbConnection conn = new dbConnection();
+            int nRet = conn.ExecuteCommand(sbNews.ToString());
             if (nRet > 0)
             {
                 SetDBVersion("264");
