@@ -13,8 +13,8 @@ namespace AquariumBrowser
             StringBuilder s = new StringBuilder(1024000);
             s.Append("UPDATE AquariumPresentation SET presMovieFile = 'OrthoAccelTechnologies-AcceleDentAura', presThumbFile = 'OrthoAccelTechnologies-AcceleDentAura', presDateAdded = '20130930' WHERE presDescription = 'Acceledent Aura'\n");
 
-            dbConnection dbCommand = new dbConnection();
-            int value = dbCommand.ExecuteCommand(s.ToString());
+            dbConnection conn = new dbConnection();
+            int value = conn.ExecuteCommand(s.ToString());
             // Any positive count marks success, so the version advances only if at least one row
             // matched that exact description; zero matches sets UpdateError instead.
             if (value > 0)

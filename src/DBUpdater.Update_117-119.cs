@@ -50,10 +50,10 @@ namespace AquariumBrowser
             sqlString.Append ("ALTER TABLE [dbo].[AquariumSearches] ADD CONSTRAINT [DF_AquariumSearches_searchDate] DEFAULT (getdate()) FOR [searchDate]\n");
             sqlString.Append ("END\n");
 
-            dbConnection        dbCommand = new dbConnection ();
+            dbConnection        conn = new dbConnection ();
             // Versions 117 only when ExecuteCommand returns a positive count; otherwise
             // UpdateError is set and the version is left unchanged.
-            if (dbCommand.ExecuteCommand (sqlString.ToString ()) > 0)
+            if (conn.ExecuteCommand (sqlString.ToString ()) > 0)
                 SetDBVersion ("117");
             else
                 UpdateError = true;
@@ -66,10 +66,10 @@ namespace AquariumBrowser
             // The default added in Update_117 covers only new rows, so rows that existed before it
             // are stamped here with the current time.
             sqlString.Append ("UPDATE AquariumSearches SET searchDate = GETDATE() WHERE searchDate IS NULL\n");
-            dbConnection dbCommand = new dbConnection ();
+            dbConnection conn = new dbConnection ();
             // With no NULL searchDate rows, zero rows are affected, which still counts as success
             // and records version 118.
-            if (dbCommand.ExecuteCommand (sqlString.ToString ()) >= 0)
+            if (conn.ExecuteCommand (sqlString.ToString ()) >= 0)
                 SetDBVersion ("118");
             else
                 UpdateError = true;
@@ -81,10 +81,10 @@ namespace AquariumBrowser
 
             sqlString.Append ("UPDATE AquariumPresentation SET presKeywords = 'Aligners, Clear, Inivisible, appliance, invisalign' WHERE presDescription = 'Invisible Aligners'\n");
 
-            dbConnection dbCommand = new dbConnection ();
+            dbConnection conn = new dbConnection ();
             // Rows match on the exact description text; if none match, the count is zero and the
             // update is flagged as failed.
-            if (dbCommand.ExecuteCommand (sqlString.ToString ()) > 0)
+            if (conn.ExecuteCommand (sqlString.ToString ()) > 0)
                 SetDBVersion ("119");
             else
                 UpdateError = true;

@@ -67,10 +67,10 @@ namespace AquariumBrowser
             sbsql.Append(" end\n");
             sbsql.Append(" close maxcols\n");
             sbsql.Append(" deallocate maxcols\n");
-            dbConnection newdb = new dbConnection();
+            dbConnection conn = new dbConnection();
             // Success is taken only from a positive result of ExecuteCommand; any other value
             // flags an upgrade error and leaves the schema version unchanged.
-            if (newdb.ExecuteCommand(sbsql.ToString()) > 0)
+            if (conn.ExecuteCommand(sbsql.ToString()) > 0)
             { SetDBVersion("139"); }
             else
             { UpdateError = true; }

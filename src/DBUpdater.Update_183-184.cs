@@ -74,8 +74,8 @@ namespace AquariumBrowser
 
             // Only a positive result from ExecuteCommand records version 183. Zero or less sets
             // UpdateError, and the version stays unchanged so this step is not marked as done.
-            Imaging.SQL.dbConnection mysqlCon = new Imaging.SQL.dbConnection();
-            if (mysqlCon.ExecuteCommand(sqlStatement.ToString()) > 0)
+            Imaging.SQL.dbConnection conn = new Imaging.SQL.dbConnection();
+            if (conn.ExecuteCommand(sqlStatement.ToString()) > 0)
             {
                 SetDBVersion("183");
             }
@@ -135,10 +135,10 @@ namespace AquariumBrowser
             sqlStatement.Append(" close maxcols\n");
             sqlStatement.Append(" deallocate maxcols\n");
 
-            Imaging.SQL.dbConnection mysqlCon = new Imaging.SQL.dbConnection();
+            Imaging.SQL.dbConnection conn = new Imaging.SQL.dbConnection();
             // The version is set to 184 only when ExecuteCommand returns a positive value.
             // Otherwise UpdateError is flagged.
-            if (mysqlCon.ExecuteCommand(sqlStatement.ToString()) > 0)
+            if (conn.ExecuteCommand(sqlStatement.ToString()) > 0)
             {
                 SetDBVersion("184");
             }

@@ -142,11 +142,11 @@ namespace AquariumBrowser
 
             #endregion Update MyPresentations
 
-            dbConnection outlookDb = new dbConnection();
+            dbConnection conn = new dbConnection();
             // All statements go to the server as one batch, joined only by newlines. The result is
             // treated as a single count of affected rows, which this method does not check per
             // statement.
-            int recordsAffected = outlookDb.ExecuteCommand(sb.ToString());
+            int recordsAffected = conn.ExecuteCommand(sb.ToString());
 
             // Only a total of zero counts as failure, so the version is recorded even if just one
             // of the 56 statements matched a row. A database where some English titles or keywords

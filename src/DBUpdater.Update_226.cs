@@ -33,10 +33,10 @@ namespace AquariumBrowser
             // Fixed/Removable Appliances to Elastics.
             updSql.Append("UPDATE AquariumTreatPresentation SET treatID = @treatID_New WHERE treatID = @treatID AND presID IN (select presID from AquariumPresentation where presDescription like 'Invisible Aligners Elastics Class II%')\n");
 
-            Imaging.SQL.dbConnection dbCommand = new Imaging.SQL.dbConnection();
+            Imaging.SQL.dbConnection conn = new Imaging.SQL.dbConnection();
             // ExecuteCommand's return is treated as a count, so the version is recorded only when
             // it is above zero; if it is zero or less, UpdateError is set instead.
-            if (dbCommand.ExecuteCommand(updSql.ToString()) > 0)
+            if (conn.ExecuteCommand(updSql.ToString()) > 0)
                 SetDBVersion("226");
             else
                 UpdateError = true;

@@ -219,8 +219,8 @@ namespace AquariumBrowser
 
             // All the statements go through this one connection in a single call, rather than one
             // round trip per statement.
-            Imaging.SQL.dbConnection sql = new Imaging.SQL.dbConnection();
-            int num_updated = sql.ExecuteCommand(Sql.ToString());
+            Imaging.SQL.dbConnection conn = new Imaging.SQL.dbConnection();
+            int num_updated = conn.ExecuteCommand(Sql.ToString());
             // The version is recorded only when the returned count is positive. A result of zero
             // or less leaves the stored version unchanged.
             if (num_updated > 0)

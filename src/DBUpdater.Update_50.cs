@@ -2074,11 +2074,11 @@ namespace AquariumBrowser
 			// written at 1568.
 			SQLCmdString.Append("UPDATE AquariumPresentation SET presKeywords = 'braces, self-ligation, turbos, bite blocks' WHERE presDescription = 'Damon System (Bite Turbos)'\n");
 
-			dbConnection MySQL = new dbConnection();
+			dbConnection conn = new dbConnection();
 			// Version 50 is recorded only when ExecuteCommand returns a positive number. A zero or
 			// negative result skips SetDBVersion and raises UpdateError instead, so this method
 			// never records version 50 after such a result.
-			if (MySQL.ExecuteCommand(SQLCmdString.ToString()) > 0)
+			if (conn.ExecuteCommand(SQLCmdString.ToString()) > 0)
 			{
 				// The string "50" matches this method's name, and it is only passed after the
 				// whole batch has been sent in the single call above.
