@@ -12,37 +12,37 @@ namespace AquariumBrowser
         /// </summary>
         public void Update_100()
         {
-            StringBuilder SQLCreateDB = new StringBuilder(1024000);
+            StringBuilder sql = new StringBuilder(1024000);
 
 
-            SQLCreateDB.Append("USE [" + EscapedCatalog() + "]\n");
+            sql.Append("USE [" + EscapedCatalog() + "]\n");
             // Each column is guarded separately, so a table that already has some of these columns
             // gets only the missing ones.
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'langID')\n");
-            SQLCreateDB.Append("BEGIN\n");
-            SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [langID] UNIQUEIDENTIFIER\n");
-            SQLCreateDB.Append("END\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'langID')\n");
+            sql.Append("BEGIN\n");
+            sql.Append("ALTER TABLE AquariumPlaylistItems ADD [langID] UNIQUEIDENTIFIER\n");
+            sql.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemIsEdited')\n");
-            SQLCreateDB.Append("BEGIN\n");
-            SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemIsEdited] TINYINT\n");
-            SQLCreateDB.Append("END\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemIsEdited')\n");
+            sql.Append("BEGIN\n");
+            sql.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemIsEdited] TINYINT\n");
+            sql.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditStart')\n");
-            SQLCreateDB.Append("BEGIN\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditStart')\n");
+            sql.Append("BEGIN\n");
             // BIGINT matches the type of the presentation edit range columns.
-            SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemEditStart] BIGINT\n");
-            SQLCreateDB.Append("END\n");
+            sql.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemEditStart] BIGINT\n");
+            sql.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditEnd')\n");
-            SQLCreateDB.Append("BEGIN\n");
-            SQLCreateDB.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemEditEnd] BIGINT\n");
-            SQLCreateDB.Append("END\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPlaylistItems' AND COLUMN_NAME = 'plitemEditEnd')\n");
+            sql.Append("BEGIN\n");
+            sql.Append("ALTER TABLE AquariumPlaylistItems ADD [plitemEditEnd] BIGINT\n");
+            sql.Append("END\n");
 
             dbConnection conn = new dbConnection();
             // Version 100 is recorded only when ExecuteCommand returns a positive result;
             // otherwise UpdateError is set.
-            if (conn.ExecuteCommand(SQLCreateDB.ToString()) <= 0)
+            if (conn.ExecuteCommand(sql.ToString()) <= 0)
                 UpdateError = true;
             else
                 SetDBVersion("100");

@@ -14,30 +14,30 @@ namespace AquariumBrowser
         /// </summary>
         public void Update_95()
         {
-            StringBuilder SQLCreateDB = new StringBuilder(1024000);
+            StringBuilder sql = new StringBuilder(1024000);
             
             // USE switches to the target catalog first, so the unqualified ALTER TABLE statements
             // below act on its tables.
-            SQLCreateDB.Append("USE ["+EscapedCatalog() +"]\n");
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presIsEdited')\n");
-            SQLCreateDB.Append("BEGIN\n");
-            SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presIsEdited] TINYINT\n");
-            SQLCreateDB.Append("END\n");
+            sql.Append("USE ["+EscapedCatalog() +"]\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presIsEdited')\n");
+            sql.Append("BEGIN\n");
+            sql.Append("ALTER TABLE AquariumPresentation ADD [presIsEdited] TINYINT\n");
+            sql.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditStart')\n");
-            SQLCreateDB.Append("BEGIN\n");
-            SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presEditStart] BIGINT\n");
-            SQLCreateDB.Append("END\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditStart')\n");
+            sql.Append("BEGIN\n");
+            sql.Append("ALTER TABLE AquariumPresentation ADD [presEditStart] BIGINT\n");
+            sql.Append("END\n");
 
-            SQLCreateDB.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditEnd')\n");
-            SQLCreateDB.Append("BEGIN\n");
-            SQLCreateDB.Append("ALTER TABLE AquariumPresentation ADD [presEditEnd] BIGINT\n");
-            SQLCreateDB.Append("END\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + EscapedCatalog() + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presEditEnd')\n");
+            sql.Append("BEGIN\n");
+            sql.Append("ALTER TABLE AquariumPresentation ADD [presEditEnd] BIGINT\n");
+            sql.Append("END\n");
 
             dbConnection conn = new dbConnection();
             // A result of zero or less sets UpdateError and leaves the version unchanged; only a
             // positive result records version 95.
-            if (conn.ExecuteCommand(SQLCreateDB.ToString() ) <= 0)
+            if (conn.ExecuteCommand(sql.ToString() ) <= 0)
                 UpdateError = true;
             else
                 SetDBVersion("95");
