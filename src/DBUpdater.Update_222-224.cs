@@ -248,23 +248,23 @@ namespace AquariumBrowser
         /// </summary>
         public void Update_224()
         {
-            StringBuilder QuerySyndoc = new StringBuilder(1024 * 1000);
-            QuerySyndoc.Append("-- create image type field\n");
+            StringBuilder sql = new StringBuilder(1024 * 1000);
+            sql.Append("-- create image type field\n");
             // The catalog name is escaped the same way as in Update_223. The check is keyed on
             // both the table name and the column name, so running this step a second time adds
             // nothing.
-            QuerySyndoc.Append("IF NOT EXISTS (SELECT * FROM [" + (DolphinSettings.SQLInitialCatalog ?? "").Replace("]", "]]") + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presHasCaption')\n");
-            QuerySyndoc.Append("BEGIN\n");
+            sql.Append("IF NOT EXISTS (SELECT * FROM [" + (DolphinSettings.SQLInitialCatalog ?? "").Replace("]", "]]") + "].INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'AquariumPresentation' AND COLUMN_NAME = 'presHasCaption')\n");
+            sql.Append("BEGIN\n");
             // The column is a nullable INT with no default, so existing rows get NULL. Code that
             // reads it has to handle NULL as well as any flag values.
-            QuerySyndoc.Append("ALTER TABLE AquariumPresentation ADD [presHasCaption] INT\n");
-            QuerySyndoc.Append("END\n");
+            sql.Append("ALTER TABLE AquariumPresentation ADD [presHasCaption] INT\n");
+            sql.Append("END\n");
             
             
             dbConnection DBconnection = new dbConnection();
             // The same success rule as the earlier steps applies: version 224 is stored only on a
             // positive result, and any other result raises UpdateError.
-            if (DBconnection.ExecuteCommand(QuerySyndoc.ToString()) > 0)
+            if (DBconnection.ExecuteCommand(sql.ToString()) > 0)
             {
                 SetDBVersion("224");
             }

@@ -12,7 +12,7 @@ namespace AquariumBrowser
         /// </summary>
         public void Update_83()
         {
-            StringBuilder d = new StringBuilder(1024000);
+            StringBuilder sb = new StringBuilder(1024000);
 
             string[] diagnoses =
             {
@@ -29,7 +29,7 @@ namespace AquariumBrowser
 
             // Inserts the presentation if missing, otherwise refreshes its keywords.
             Action<string, string, string> addPresentation = (description, keywords, file) =>
-                d.Append("SET @presID = (SELECT presID FROM AquariumPresentation WHERE presDescription = '" + description + "')\n" +
+                sb.Append("SET @presID = (SELECT presID FROM AquariumPresentation WHERE presDescription = '" + description + "')\n" +
                          "IF (@presID IS NULL)\nBEGIN\nSET @presID = NEWID()\n" +
                          "INSERT INTO AquariumPresentation (presID, presDescription, presKeywords, presMovieFile, presThumbFile, presImageFile, presIndex, presExternal, presDateAdded, presHidden, presDolphinImage) VALUES (@presID, '" +
                          description + "', '" + keywords + "', '" + file + "', '" + file + "', '', -1, 0, '20100302', 0, 0)\n" +
@@ -39,7 +39,7 @@ namespace AquariumBrowser
 
             // Links the current presentation to a library, creating the library if needed.
             Action<string> addLibrary = library =>
-                d.Append("SET @libID = (SELECT libID FROM AquariumLibrary WHERE libName = '" + library + "')\n" +
+                sb.Append("SET @libID = (SELECT libID FROM AquariumLibrary WHERE libName = '" + library + "')\n" +
                          "IF (@libID IS NULL)\nBEGIN\nSET @libID = NEWID()\n" +
                          "INSERT INTO AquariumLibrary (libID, libName) VALUES (@libID, '" + library + "')\n" +
                          "END\n" +
@@ -49,7 +49,7 @@ namespace AquariumBrowser
 
             // Links the current presentation to a diagnosis, creating the diagnosis if needed.
             Action<string> addDiagnosis = diagnosis =>
-                d.Append("SET @diagID = (SELECT diagID FROM AquariumDiagnosis WHERE diagName = '" + diagnosis + "')\n" +
+                sb.Append("SET @diagID = (SELECT diagID FROM AquariumDiagnosis WHERE diagName = '" + diagnosis + "')\n" +
                          "IF (@diagID IS NULL)\nBEGIN\nSET @diagID = NEWID()\n" +
                          "INSERT INTO AquariumDiagnosis (diagID, diagName, diagExternal) VALUES (@diagID, '" + diagnosis + "', 0)\n" +
                          "END\n" +
@@ -59,7 +59,7 @@ namespace AquariumBrowser
 
             // Links a treatment to the current diagnosis and presentation, creating the treatment if needed.
             Action<string> addTreatment = treatment =>
-                d.Append("SET @treatID = (SELECT treatID FROM AquariumTreatment WHERE treatName = '" + treatment + "')\n" +
+                sb.Append("SET @treatID = (SELECT treatID FROM AquariumTreatment WHERE treatName = '" + treatment + "')\n" +
                          "IF (@treatID IS NULL)\nBEGIN\nSET @treatID = NEWID()\n" +
                          "INSERT INTO AquariumTreatment (treatID, treatName, treatExternal) VALUES (@treatID, '" + treatment + "', 0)\n" +
                          "END\n" +
@@ -73,7 +73,7 @@ namespace AquariumBrowser
             // The helpers emit SQL that reads and assigns these variables, so the declarations
             // must come first, and everything must run as one batch for the values to carry
             // between statements.
-            d.Append("DECLARE @diagID uniqueidentifier\nDECLARE @treatID uniqueidentifier\nDECLARE @presID uniqueidentifier\nDECLARE @libID uniqueidentifier\n");
+            sb.Append("DECLARE @diagID uniqueidentifier\nDECLARE @treatID uniqueidentifier\nDECLARE @presID uniqueidentifier\nDECLARE @libID uniqueidentifier\n");
 
             // Leaves @presID pointing at this presentation. Every link appended after it, up to
             // the next addPresentation, attaches to this presentation.
@@ -131,7 +131,7 @@ namespace AquariumBrowser
             // ExecuteCommand returns a positive value. Otherwise UpdateError is set and this
             // method leaves the version unchanged.
             Imaging.SQL.dbConnection connection = new Imaging.SQL.dbConnection();
-            if (connection.ExecuteCommand(d.ToString()) > 0)
+            if (connection.ExecuteCommand(sb.ToString()) > 0)
             {
                 SetDBVersion("83");
                 return;
