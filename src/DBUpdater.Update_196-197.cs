@@ -147,11 +147,11 @@ namespace AquariumBrowser
 
             // The batch runs in a single call, so any failure affects the whole update step.
             Imaging.SQL.dbConnection dbConn = new Imaging.SQL.dbConnection();
-            int i = dbConn.ExecuteCommand(sb.ToString());
+            int result = dbConn.ExecuteCommand(sb.ToString());
 
             // The version is recorded only when the call returns a positive value. A zero or
             // negative return leaves the version unchanged and raises the error flag instead.
-            if (i > 0)
+            if (result > 0)
             {
                 SetDBVersion("196");
             }
@@ -389,11 +389,11 @@ namespace AquariumBrowser
     
             // The translations and the diagnosis change run together in one batch.
             Imaging.SQL.dbConnection dbConn = new Imaging.SQL.dbConnection();
-            int i = dbConn.ExecuteCommand(sb.ToString());
+            int result = dbConn.ExecuteCommand(sb.ToString());
 
             // The version is recorded only when the returned value is positive. A result of zero
             // or below sets the error flag and leaves the version unchanged.
-            if (i > 0)
+            if (result > 0)
             {
                 SetDBVersion("197");
             }

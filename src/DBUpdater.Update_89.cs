@@ -977,14 +977,14 @@ END
             // The whole script goes to the server in one call, and that single batch is what keeps
             // the DECLAREd variables shared across all blocks. This method uses nothing from the
             // call but the returned integer, and it treats any positive value as success.
-            int res55 = con1.ExecuteCommand(sb1.ToString());
+            int result = con1.ExecuteCommand(sb1.ToString());
             // Version "89" is recorded only when the result is positive. A zero or negative result
             // leaves the stored version unchanged and sets UpdateError instead. Because every
             // insert is find-or-create or guarded by IF NOT EXISTS, calling this method again
             // later does not duplicate presentations, libraries, diagnoses, treatments or links.
             // If ExecuteCommand throws, neither branch runs and the exception leaves this method
             // with the version unchanged.
-            if (res55 > 0) //set the db version
+            if (result > 0) //set the db version
                 SetDBVersion("89");
             else
                 UpdateError = true;
