@@ -155,8 +155,7 @@ namespace AquariumBrowser
 
             // The version is recorded only when the call returns a positive value. If it returns
             // zero or less, UpdateError is set and version 154 is not written.
-            int i = dbc.ExecuteCommand(sb.ToString());
-            if (i > 0)
+            if (dbc.ExecuteCommand(sb.ToString()) > 0)
             {
                 // Written only after the script has run, so the recorded version never runs ahead
                 // of the data.
@@ -207,8 +206,7 @@ namespace AquariumBrowser
 
             // The success test is the same as in Update_154: a positive return records 155,
             // anything else only sets UpdateError.
-            int i = dbc.ExecuteCommand(sb.ToString());
-            if (i > 0)
+            if (dbc.ExecuteCommand(sb.ToString()) > 0)
             {
                 // 155 is written only on success. A database left at 154 still has its other
                 // languages filled in by the earlier step.
