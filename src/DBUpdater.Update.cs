@@ -205,7 +205,7 @@ namespace AquariumBrowser
                 string aPlayListID;
                 // Any locale other than en-US counts as needing the localized load, but an empty
                 // culture name does not.
-                bool isJA = DolphinSettings.LocaleCultureName != "en-US" && DolphinSettings.LocaleCultureName != "";
+                bool isLocalized = DolphinSettings.LocaleCultureName != "en-US" && DolphinSettings.LocaleCultureName != "";
                 Presentation aPrez = new Presentation();
 
                 // When the AQ_SurgeryOnly license is enabled, only SamplePlaylist5 and
@@ -233,8 +233,8 @@ namespace AquariumBrowser
                             // variant is tried only for non-en-US locales. If both lookups fail,
                             // aPrez still holds the previously loaded movie's ID and file.
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             // The two trailing numbers bound the part of the movie to play. This
                             // playlist plays two ranges of SamplePlaylistMovie1 around one range
@@ -243,15 +243,15 @@ namespace AquariumBrowser
 
                             aPrez.Name = Resource.SamplePlaylistMovie2;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName, 1L, 226642L);
 
                             aPrez.Name = Resource.SamplePlaylistMovie1;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName, 239638L, 272333L);
                         }
@@ -272,8 +272,8 @@ namespace AquariumBrowser
                         {
                             aPrez.Name = Resource.SamplePlaylistMovie3;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             // Items added without the range arguments use AddPlaylistItem's other
                             // overload.
@@ -281,36 +281,36 @@ namespace AquariumBrowser
 
                             aPrez.Name = Resource.SamplePlaylistMovie4;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName, 1L, 14228L);
 
                             aPrez.Name = Resource.SamplePlaylistMovie5;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie6;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie7;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie8;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
@@ -334,36 +334,36 @@ namespace AquariumBrowser
                         {
                             aPrez.Name = Resource.SamplePlaylistMovie9;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie10;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie11;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie12;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie3;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                         }
@@ -383,53 +383,53 @@ namespace AquariumBrowser
                         {
                             aPrez.Name = Resource.SamplePlaylistMovie13;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                             aPrez.Name = Resource.SamplePlaylistMovie14;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                             aPrez.Name = Resource.SamplePlaylistMovie15;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                             aPrez.Name = Resource.SamplePlaylistMovie16;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                             aPrez.Name = Resource.SamplePlaylistMovie17;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                             aPrez.Name = Resource.SamplePlaylistMovie18;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
 
                             aPrez.Name = Resource.SamplePlaylistMovie19;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                             aPrez.Name = Resource.SamplePlaylistMovie20;
                             if (!aPrez.LoadByInternalName(false))
-                                if (isJA)
-                                    aPrez.LoadByInternalName(isJA);
+                                if (isLocalized)
+                                    aPrez.LoadByInternalName(isLocalized);
 
                             aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                         }
@@ -453,22 +453,22 @@ namespace AquariumBrowser
                     {
                         aPrez.Name = Resource.SamplePlaylistMovie21;
                         if (!aPrez.LoadByInternalName(false))
-                            if (isJA)
-                                aPrez.LoadByInternalName(isJA);
+                            if (isLocalized)
+                                aPrez.LoadByInternalName(isLocalized);
 
                         aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                         aPrez.Name = Resource.SamplePlaylistMovie22;
                         if (!aPrez.LoadByInternalName(false))
-                            if (isJA)
-                                aPrez.LoadByInternalName(isJA);
+                            if (isLocalized)
+                                aPrez.LoadByInternalName(isLocalized);
 
                         aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                         aPrez.Name = Resource.SamplePlaylistMovie3;
                         if (!aPrez.LoadByInternalName(false))
-                            if (isJA)
-                                aPrez.LoadByInternalName(isJA);
+                            if (isLocalized)
+                                aPrez.LoadByInternalName(isLocalized);
 
                         aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                     }
@@ -490,22 +490,22 @@ namespace AquariumBrowser
                     {
                         aPrez.Name = Resource.SamplePlaylistMovie23;
                         if (!aPrez.LoadByInternalName(false))
-                            if (isJA)
-                                aPrez.LoadByInternalName(isJA);
+                            if (isLocalized)
+                                aPrez.LoadByInternalName(isLocalized);
 
                         aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                         aPrez.Name = Resource.SamplePlaylistMovie24;
                         if (!aPrez.LoadByInternalName(false))
-                            if (isJA)
-                                aPrez.LoadByInternalName(isJA);
+                            if (isLocalized)
+                                aPrez.LoadByInternalName(isLocalized);
 
                         aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
 
                         aPrez.Name = Resource.SamplePlaylistMovie25;
                         if (!aPrez.LoadByInternalName(false))
-                            if (isJA)
-                                aPrez.LoadByInternalName(isJA);
+                            if (isLocalized)
+                                aPrez.LoadByInternalName(isLocalized);
 
                         aPlayList.AddPlaylistItem(aPlayListID, "", "", aPrez.ID, aPrez.MediaFileName);
                     }
