@@ -13,7 +13,7 @@ namespace AquariumBrowser
             // starts on its own line.
             StringBuilder strSQL = new StringBuilder(1024000);
 
-            // Step Zero: Updating movie data for OrthoOrganizers Twin Force C2 & C3 Appliance
+            // Updating movie data for OrthoOrganizers Twin Force C2 & C3 Appliance
             strSQL.Append("UPDATE AquariumPresentation SET presMovieFile = 'OrthoOrganizers-TwinForceC2Blue', presThumbFile = 'OrthoOrganizers-TwinForceC2Blue', presImageFile = '' WHERE presDescription = 'Twin Force C2 Appliance'\n");
             strSQL.Append("UPDATE AquariumPresentation SET presMovieFile = 'OrthoOrganizers-TwinForceC3Blue', presThumbFile = 'OrthoOrganizers-TwinForceC3Blue', presImageFile = '' WHERE presDescription = 'Twin Force C3 Appliance'\n");
 
