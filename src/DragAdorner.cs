@@ -100,7 +100,7 @@ namespace AquariumBrowser
     {
         System.Windows.Shapes.Rectangle rectangle = new System.Windows.Shapes.Rectangle();
         System.Windows.Shapes.Ellipse multiEllipse = new System.Windows.Shapes.Ellipse();
-        Label textBlock2 = new Label();
+        Label countLabel = new Label();
 
         rectangle.Fill = brush;
         rectangle.Width = size.Width;
@@ -119,18 +119,18 @@ namespace AquariumBrowser
 
 
 
-            textBlock2.Background = System.Windows.Media.Brushes.Transparent;
-            textBlock2.Foreground = System.Windows.Media.Brushes.White;
-            textBlock2.Width = multiEllipse.Width;
-            textBlock2.Height = multiEllipse.Height;
-            textBlock2.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
-            textBlock2.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
+            countLabel.Background = System.Windows.Media.Brushes.Transparent;
+            countLabel.Foreground = System.Windows.Media.Brushes.White;
+            countLabel.Width = multiEllipse.Width;
+            countLabel.Height = multiEllipse.Height;
+            countLabel.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Center;
+            countLabel.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
 
             // Uses the same margin as the ellipse, so the count is centred on the badge.
-            textBlock2.Margin = new Thickness(size.Width - multiEllipse.Width, 0, 0, size.Height - multiEllipse.Width);
-            textBlock2.Content = numElements.ToString(); 
-            textBlock2.FontFamily = new FontFamily("Arial");
-            textBlock2.FontSize = 11;
+            countLabel.Margin = new Thickness(size.Width - multiEllipse.Width, 0, 0, size.Height - multiEllipse.Width);
+            countLabel.Content = numElements.ToString(); 
+            countLabel.FontFamily = new FontFamily("Arial");
+            countLabel.FontSize = 11;
         }
 
         System.Windows.Controls.Canvas canvas = new System.Windows.Controls.Canvas();
@@ -142,7 +142,7 @@ namespace AquariumBrowser
         if (numElements > 1)
         {
             canvas.Children.Add(multiEllipse);
-            canvas.Children.Add(textBlock2);
+            canvas.Children.Add(countLabel);
         }
         child = canvas;
     }
