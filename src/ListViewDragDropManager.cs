@@ -653,7 +653,7 @@ namespace AquariumBrowser
                         Imaging.SQL.PlayList pl = new Imaging.SQL.PlayList();
                         // Precondition: the caller passes the main Window1 as sender. The target
                         // playlist is whatever is selected in its PlayListListView.
-                        Imaging.SQL.dbAquariumPlaylist s = (sender as Window1).PlayListListView.SelectedItem as Imaging.SQL.dbAquariumPlaylist;
+                        Imaging.SQL.dbAquariumPlaylist targetPlaylist = (sender as Window1).PlayListListView.SelectedItem as Imaging.SQL.dbAquariumPlaylist;
                         Imaging.SQL.Presentation presOld = this.ItemUnderDragCursor as Imaging.SQL.Presentation;
                         Imaging.SQL.Presentation presNew = new Imaging.SQL.Presentation();
                         // An entry starting with "#" is a playlist item ID; any other entry is a
@@ -724,25 +724,25 @@ namespace AquariumBrowser
                             else
                             {
                                 //add file to playlist....
-                                if (pl != null && s != null && presNew != null)
+                                if (pl != null && targetPlaylist != null && presNew != null)
                                 {
                                     // Dropping into the hidden or favourites library only sets a
                                     // flag on the presentation and saves it. Only an ordinary
                                     // playlist gets a new playlist item, and only then is
                                     // itemAddedAlready set.
-                                    if (Imaging.SQL.dbAquariumPlaylists.IsHiddenLibrary(s.Description))
+                                    if (Imaging.SQL.dbAquariumPlaylists.IsHiddenLibrary(targetPlaylist.Description))
                                     {
                                         presNew.IsHidden = true;
                                         presNew.SaveToDB();
                                     }
-                                    else if (Imaging.SQL.dbAquariumPlaylists.IsFavoritesLibrary(s.Description))
+                                    else if (Imaging.SQL.dbAquariumPlaylists.IsFavoritesLibrary(targetPlaylist.Description))
                                     {
                                         presNew.IsFavorite = true;
                                         presNew.SaveToDB();
                                     }
                                     else
                                     {
-                                        pl.AddPlaylistItem(s.ID, presNew);
+                                        pl.AddPlaylistItem(targetPlaylist.ID, presNew);
                                         this.itemAddedAlready = true;
                                     }
                                 }
@@ -1050,16 +1050,16 @@ namespace AquariumBrowser
             if (ListView.SelectedItem is Imaging.SQL.dbAquariumPlaylist)
             {
                 #region copy & move Play lists to another group
-                Imaging.SQL.dbAquariumPlaylist pres = this.listView.SelectedItem as Imaging.SQL.dbAquariumPlaylist;
+                Imaging.SQL.dbAquariumPlaylist playlist = this.listView.SelectedItem as Imaging.SQL.dbAquariumPlaylist;
                 DragDropEffects allowedEffects = DragDropEffects.Move;
                 DataObject dragData = new DataObject();
-                dragData.SetData(pres);
+                dragData.SetData(playlist);
 
                 // Playlists are only moved between positions. After a drop, the dragged playlist
                 // becomes the only selection.
                 if (DragDrop.DoDragDrop(this.listView, dragData, allowedEffects) != DragDropEffects.None)
                     // Select only the drag scource....
-                    listView.SelectedItem = pres;
+                    listView.SelectedItem = playlist;
                 #endregion
             }
             else
