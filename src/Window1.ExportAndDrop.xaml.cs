@@ -80,7 +80,7 @@ namespace AquariumBrowser
             bAbortExport = false;
             bIsMovieUpload = false;
 
-            bool bHasExternal = false;
+            bool bHasInternal = false;
             bool bHasMovies = false;
 
             if (listBox3.SelectedItems.Count > 0)
@@ -89,14 +89,14 @@ namespace AquariumBrowser
                 {
                     if (pres != null)
                     {
-                        bHasExternal |= !pres.IsExternal;
+                        bHasInternal |= !pres.IsExternal;
                         bHasMovies |= pres.MovieFile != "";
                     }
                 }
             }
             else if (_playlistExport != null)
             {
-                bHasExternal = true;
+                bHasInternal = true;
                 foreach (Presentation pres in myMovies)
                 {
                     if (pres != null)
@@ -105,18 +105,18 @@ namespace AquariumBrowser
                     }
                 }
             }
-            ExportSettings ES = new ExportSettings(bHasExternal, bHasMovies);
+            ExportSettings ES = new ExportSettings(bHasInternal, bHasMovies);
             // The XML description file defaults to the cleaned playlist name. The publish name
             // also gets the patient's names appended when a patient is set. Example: "Knee"
             // becomes "Knee_Ann_Lee".
             ES.ExportPath = CleanFileName(_playlistExport.Name) + ".xml";
-            string watermark = "";
+            string publishPath = "";
             if (AQSettings.PatientID != "")
             {
-                watermark = "_" + AQSettings.PatientFirstName + "_" + AQSettings.PatientLastName;
+                publishPath = "_" + AQSettings.PatientFirstName + "_" + AQSettings.PatientLastName;
             }
-            watermark = CleanFileName(_playlistExport.Name + watermark);
-            ES.PublishPath = watermark;
+            publishPath = CleanFileName(_playlistExport.Name + publishPath);
+            ES.PublishPath = publishPath;
             ES.Owner = this;
             ES.ShowDialog();
             {
@@ -125,13 +125,13 @@ namespace AquariumBrowser
                     default:
                         return;
                     case ExportSettings.ExportResults.Publish:
-                        watermark = ES.PublishPath;
+                        publishPath = ES.PublishPath;
                         // The publish path is split at its last backslash into a file name and a
                         // folder. The path must contain a backslash. Example:
                         // "E:\Media\knee_Ann.wpl" gives the name "knee_Ann.wpl" and the folder
                         // "E:\Media".
-                        String fname = watermark.Substring(watermark.LastIndexOf('\\') + 1);
-                        String ExportFolder = watermark.Substring(0, watermark.LastIndexOf('\\'));
+                        String fname = publishPath.Substring(publishPath.LastIndexOf('\\') + 1);
+                        String ExportFolder = publishPath.Substring(0, publishPath.LastIndexOf('\\'));
 
                         XmlDocument mediaDoc = new XmlDocument();
                         XmlNode mediaNode = mediaDoc.CreateNode(XmlNodeType.XmlDeclaration, "", "");
@@ -332,7 +332,7 @@ namespace AquariumBrowser
                         {
                             pre = null;
                         }
-                        bool bPlayerVersionWarn = false;
+                        bool bThirdPartyWarned = false;
 
                         String ExPath = AQSettings.WorkingFolder + "Export\\";
                         // bShowExportFolder is shared with the export worker, so it is set under
@@ -355,11 +355,11 @@ namespace AquariumBrowser
                                             // Manufacturer media is never exported. The notice is
                                             // shown only once per export, however many such items
                                             // are selected.
-                                            if (!bPlayerVersionWarn)
+                                            if (!bThirdPartyWarned)
                                             {
                                                 MessageBox.Show(DolphinSettings.FormatResourceString(Resource.ExportThirdParty.ToString()), Resource.ExportMediaCaption.ToString(), MessageBoxButton.OK, MessageBoxImage.Information);
                                             }
-                                            bPlayerVersionWarn = true;
+                                            bThirdPartyWarned = true;
                                         }
                                         else
                                         {
@@ -400,11 +400,11 @@ namespace AquariumBrowser
                                     {
                                         if (pre.IsManufacturer)
                                         {
-                                            if (!bPlayerVersionWarn)
+                                            if (!bThirdPartyWarned)
                                             {
                                                 MessageBox.Show(DolphinSettings.FormatResourceString(Resource.ExportThirdParty.ToString()), Resource.ExportMediaCaption.ToString(), MessageBoxButton.OK, MessageBoxImage.Information);
                                             }
-                                            bPlayerVersionWarn = true;
+                                            bThirdPartyWarned = true;
                                         }
                                         else
                                         {
@@ -723,10 +723,10 @@ namespace AquariumBrowser
                 s = _INI.IniReadValue("Aquarium", "AllowMoviePlay", "1");
                 if (Convert.ToInt64(s) == 0)
                 {
-                    string ss = _INI.IniReadValue("Aquarium", "FullNoPlayMovieText", "");
+                    string noPlayMessage = _INI.IniReadValue("Aquarium", "FullNoPlayMovieText", "");
                     // When the INI text is empty or blank, the built-in resource message is used
                     // instead.
-                    MessageBox.Show(ss.Trim().Length == 0 ? Resource.AqCloudMsg.ToString() : ss);
+                    MessageBox.Show(noPlayMessage.Trim().Length == 0 ? Resource.AqCloudMsg.ToString() : noPlayMessage);
                     return;
                 }
             }
@@ -843,13 +843,13 @@ namespace AquariumBrowser
 
         public void CallMakeTitle(Object sender, EventArgs e)
         {
-            Action snapit = () =>
+            Action updateTitle = () =>
             {
                 MakeTitle();
             };
             // JobsRefreshed fires on the BITS thread, so the title update is marshalled to the
             // window's dispatcher.
-            this.Dispatcher.BeginInvoke(snapit, System.Windows.Threading.DispatcherPriority.Normal, null);
+            this.Dispatcher.BeginInvoke(updateTitle, System.Windows.Threading.DispatcherPriority.Normal, null);
         }
 
         private void OnListViewDragEnter(object sender, DragEventArgs e)
