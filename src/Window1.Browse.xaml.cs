@@ -1213,16 +1213,16 @@ namespace AquariumBrowser
             }
 
             string playlist = "";
-            bool istats = false;
+            bool isLibrary = false;
             if (PlayListListView.SelectedItem != null)
             {
                 playlist = ((dbAquariumPlaylist)PlayListListView.SelectedItem).Name;
-                istats = ((dbAquariumPlaylist)PlayListListView.SelectedItem).IsInternalLibrary;
+                isLibrary = ((dbAquariumPlaylist)PlayListListView.SelectedItem).IsInternalLibrary;
             }
 
             string text;
             // Sorting is offered only for internal libraries and is hidden for playlists.
-            if (istats)
+            if (isLibrary)
             {
                 text = Resource.Library + ": ";
                 if (sortPresentation != null && sortPresentation.Visibility != System.Windows.Visibility.Visible)

@@ -56,7 +56,7 @@ namespace AquariumBrowser
             catch
             { }
 
-            MoviesPresNoUI pl = new MoviesPresNoUI();
+            MoviesPresNoUI myMovies = new MoviesPresNoUI();
             dbAquariumPlaylist dbPlaylist;
             if(sender is MenuItem)
             {
@@ -73,13 +73,13 @@ namespace AquariumBrowser
                 dbPlaylist = (PlayListListView.SelectedItem as dbAquariumPlaylist);
             }
 
-            pl.PlaylistID = dbPlaylist.ID;
-            pl.Search = SearchTextCombo.Text;
-            pl.DiagFilter = PresFilterD.Text;
-            pl.TreatFilter = PresFilterT.Text;
+            myMovies.PlaylistID = dbPlaylist.ID;
+            myMovies.Search = SearchTextCombo.Text;
+            myMovies.DiagFilter = PresFilterD.Text;
+            myMovies.TreatFilter = PresFilterT.Text;
             // The Load argument is true only when a search text is present, so the same filters
             // give an unfiltered load when the search box is empty.
-            pl.Load(pl.Search != "");
+            myMovies.Load(myMovies.Search != "");
 
             // Only one player window is kept, so any earlier one is closed before a new one is
             // made.
@@ -97,7 +97,7 @@ namespace AquariumBrowser
             // The main window is disabled while ShowPlayList runs and re-enabled after it returns,
             // so ShowPlayList is expected to block until playback ends.
             this.IsEnabled = false;
-            MyMedia.ShowPlayList(pl);
+            MyMedia.ShowPlayList(myMovies);
             this.IsEnabled = true;
 
 
@@ -113,7 +113,7 @@ namespace AquariumBrowser
         {
             // Menu items are gathered here and removed after the loop, because the Items
             // collection can't be changed while it is being enumerated.
-            Collection<object> Free = new Collection<object>();
+            Collection<object> toCollapse = new Collection<object>();
 
             dbAquariumPlaylist oPlaylist = null;
             
@@ -202,7 +202,7 @@ namespace AquariumBrowser
                         // rather than disabled.
                         mnu.Visibility = Visibility.Visible;
                         if(isInt)
-                            Free.Add(item);
+                            toCollapse.Add(item);
                     }
 
                     if (mnu.Name == "DeleteFromAqMenu")
@@ -289,7 +289,7 @@ namespace AquariumBrowser
                             // Adding to the shared library needs a selected patient. With no
                             // patient ID the item is hidden, while the "remove" form stays.
                             if(AQSettings.PatientID=="")
-                                Free.Add(item);
+                                toCollapse.Add(item);
                         }
                         // Enabled only when the selection holds at least one internal
                         // presentation.
@@ -303,7 +303,7 @@ namespace AquariumBrowser
             }
             // Items are collapsed rather than removed, and are made visible again above on each
             // opening when they apply.
-            foreach (object o in Free)
+            foreach (object o in toCollapse)
             {
                 (o as MenuItem).Visibility = Visibility.Collapsed;
             }
@@ -548,7 +548,7 @@ namespace AquariumBrowser
                     isDefault = true;
             }
 
-            Collection<object> Free = new Collection<object>();
+            Collection<object> toRemove = new Collection<object>();
 
 
             StackPanel spn = sender as StackPanel;
@@ -596,26 +596,26 @@ namespace AquariumBrowser
                             (string)mnu.Header != AQ.Utility.Resources.Resource.ExportMenu2.ToString() &&
                             (string)mnu.Header != AQ.Utility.Resources.Resource.SetAsDefaultMenu.ToString())
                         {
-                            Free.Add(item);
+                            toRemove.Add(item);
                         }
                     }
                 }
                 else if (item is Separator)
                 {
                     if (isInt)
-                        Free.Add(item);
+                        toRemove.Add(item);
                 }
             }
 
             //Removi items menu
-            bool falseSep = true;
-            foreach (object o in Free)
+            bool keepNextSeparator = true;
+            foreach (object o in toRemove)
             {
                 // The first Separator in the removal list is kept and all others are removed, so
                 // one separator stays for internal libraries.
-                if (o is Separator && falseSep != false)
+                if (o is Separator && keepNextSeparator != false)
                 {
-                    falseSep = false;
+                    keepNextSeparator = false;
                     continue;
                 }
                 cm.Items.Remove(o);
