@@ -1131,7 +1131,7 @@ namespace AquariumBrowser
                 TextBlock textBlock;
                 if (button != null)
                 {
-                    myButton = button as Button;
+                    myButton = button;
                     sp = (myButton).Content as StackPanel;
                     image = (Image)sp.Children[0];
                     textBlock = (TextBlock)sp.Children[1];

@@ -1055,12 +1055,12 @@ namespace AquariumBrowser
             // drop targets that playlist.
             if (dragMgr.ItemUnderDragCursor != null)
             {
-                Presentation itemUnderCursor = dragMgr.ItemUnderDragCursor as Presentation;
+                Presentation itemUnderCursor = dragMgr.ItemUnderDragCursor;
                 listBox3.SelectedItem = itemUnderCursor;
             }
             if (dragMgr2.ItemUnderDragCursor != null)
             {
-                dbAquariumPlaylist itemUnderCursor = dragMgr2.ItemUnderDragCursor as dbAquariumPlaylist;
+                dbAquariumPlaylist itemUnderCursor = dragMgr2.ItemUnderDragCursor;
                 PlayListListView.SelectedItem = itemUnderCursor;
             }
 

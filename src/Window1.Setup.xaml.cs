@@ -431,7 +431,7 @@ namespace AquariumBrowser
 
                     if (hasAudioFile == false)
                     {
-                        Source src = (Source)(mediaItem.Sources[0]);
+                        Source src = mediaItem.Sources[0];
                         src.Clips[0].StartTime = new TimeSpan(0, 0, 0);
                         // A still is shown for StillsTimeout seconds on the base clip. The int
                         // cast drops fractions, so 7.9 gives 7 s.
