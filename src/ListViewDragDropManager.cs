@@ -662,8 +662,7 @@ namespace AquariumBrowser
                         if (crs.StartsWith("#"))
                         {
                             //load by playlist item...
-                            string sTemp = crs.Substring(1);
-                            presNew.LoadByPlaylistItem(new Guid(sTemp));
+                            presNew.LoadByPlaylistItem(new Guid(crs.Substring(1)));
                         }
                         else
                             presNew.Load(new Guid(crs));
@@ -993,8 +992,7 @@ namespace AquariumBrowser
                         if (crs.StartsWith("#"))
                         {
                             //load by playlist item...
-                            string sTemp = crs.Substring(1);
-                            presNew.LoadByPlaylistItem(new Guid(sTemp));
+                            presNew.LoadByPlaylistItem(new Guid(crs.Substring(1)));
                         }
                         else
                             presNew.Load(new Guid(crs));

@@ -1123,16 +1123,13 @@ namespace AquariumBrowser
                 // For image clicks, the media path is held in the image tooltip of the first
                 // button, two panels above the clicked image.
                 StackPanel sp1 = (StackPanel)((StackPanel)((Image)sender).Parent).Parent;
-                object context = sp1.Children[0];
-                Button button = (Button)context;
-                Button myButton;
+                Button button = (Button)sp1.Children[0];
                 StackPanel sp;
                 Image image;
                 TextBlock textBlock;
                 if (button != null)
                 {
-                    myButton = button;
-                    sp = (myButton).Content as StackPanel;
+                    sp = button.Content as StackPanel;
                     image = (Image)sp.Children[0];
                     textBlock = (TextBlock)sp.Children[1];
                     mediaFile = (string)image.ToolTip;

@@ -1055,13 +1055,11 @@ namespace AquariumBrowser
             // drop targets that playlist.
             if (dragMgr.ItemUnderDragCursor != null)
             {
-                Presentation itemUnderCursor = dragMgr.ItemUnderDragCursor;
-                listBox3.SelectedItem = itemUnderCursor;
+                listBox3.SelectedItem = dragMgr.ItemUnderDragCursor;
             }
             if (dragMgr2.ItemUnderDragCursor != null)
             {
-                dbAquariumPlaylist itemUnderCursor = dragMgr2.ItemUnderDragCursor;
-                PlayListListView.SelectedItem = itemUnderCursor;
+                PlayListListView.SelectedItem = dragMgr2.ItemUnderDragCursor;
             }
 
             if (dragMgr.ShowDragAdorner)

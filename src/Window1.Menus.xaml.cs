@@ -551,8 +551,7 @@ namespace AquariumBrowser
             Collection<object> toRemove = new Collection<object>();
 
 
-            StackPanel spn = sender as StackPanel;
-            ContextMenu cm = spn.ContextMenu;
+            ContextMenu cm = (sender as StackPanel).ContextMenu;
 
             foreach (object item in cm.Items)
             {
