@@ -193,8 +193,8 @@ namespace AquariumBrowser
                         mediaDoc.ChildNodes.Item(1).AppendChild(mediaElem);
 
                         mediaElem = mediaDoc.CreateElement("seq");
-                        // This resolves to smil/body, because head was appended before body. The
-                        // seq element is then body's first child, which line 224 relies on.
+                        // This resolves to smil/body, because head was appended before body. The seq
+                        // element is then body's first child, which the media entries below rely on.
                         mediaDoc.ChildNodes.Item(1).ChildNodes.Item(1).AppendChild(mediaElem);
 
                         bool bDoWarnAboutEXport = false;
