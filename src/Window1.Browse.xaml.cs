@@ -1123,16 +1123,13 @@ namespace AquariumBrowser
                 // For image clicks, the media path is held in the image tooltip of the first
                 // button, two panels above the clicked image.
                 StackPanel sp1 = (StackPanel)((StackPanel)((Image)sender).Parent).Parent;
-                object context = sp1.Children[0];
-                Button button = (Button)context;
-                Button myButton;
+                Button button = (Button)sp1.Children[0];
                 StackPanel sp;
                 Image image;
                 TextBlock textBlock;
                 if (button != null)
                 {
-                    myButton = button as Button;
-                    sp = (myButton).Content as StackPanel;
+                    sp = button.Content as StackPanel;
                     image = (Image)sp.Children[0];
                     textBlock = (TextBlock)sp.Children[1];
                     mediaFile = (string)image.ToolTip;
@@ -1213,16 +1210,16 @@ namespace AquariumBrowser
             }
 
             string playlist = "";
-            bool istats = false;
+            bool isLibrary = false;
             if (PlayListListView.SelectedItem != null)
             {
                 playlist = ((dbAquariumPlaylist)PlayListListView.SelectedItem).Name;
-                istats = ((dbAquariumPlaylist)PlayListListView.SelectedItem).IsInternalLibrary;
+                isLibrary = ((dbAquariumPlaylist)PlayListListView.SelectedItem).IsInternalLibrary;
             }
 
             string text;
             // Sorting is offered only for internal libraries and is hidden for playlists.
-            if (istats)
+            if (isLibrary)
             {
                 text = Resource.Library + ": ";
                 if (sortPresentation != null && sortPresentation.Visibility != System.Windows.Visibility.Visible)
