@@ -18,9 +18,9 @@ namespace AquariumBrowser
 		{
 			this.InitializeComponent();
 
-            string[] d = Resource.Copyright.ToString().Split('©');
-            Copyright1.Text = d[0];
-            Copyright2.Text = "©" + d[1];
+            string[] copyrightParts = Resource.Copyright.ToString().Split('©');
+            Copyright1.Text = copyrightParts[0];
+            Copyright2.Text = "©" + copyrightParts[1];
 
             // Created once and only hidden on mouse leave, so every path that closes this window
             // closes it too.
