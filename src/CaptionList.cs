@@ -284,7 +284,7 @@ namespace AquariumBrowser
             // owner, and left by its own width.
             if (this.Owner != null)
             {
-                Top = Top - (((Window)this.Owner).Height / 2);
+                Top = Top - (this.Owner.Height / 2);
             }
             else
             {
