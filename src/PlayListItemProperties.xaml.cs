@@ -521,30 +521,30 @@ namespace AquariumBrowser
 
                     if (presentationEdited.IsExternal)
                     {
-                        String path1 = ExternalMedia.LongText;
+                        String mediaPath = ExternalMedia.LongText;
                         // Only the trailing file name after the last backslash is stored, for both
                         // media and thumbnail.
-                        String path1b = path1.Substring(path1.LastIndexOf('\\') + 1);
+                        String mediaFileName = mediaPath.Substring(mediaPath.LastIndexOf('\\') + 1);
 
 
-                        String path2 = thumbnailFile.LongText;
-                        String path2b = path2.Substring(path2.LastIndexOf('\\') + 1);
+                        String thumbPath = thumbnailFile.LongText;
+                        String thumbFileName = thumbPath.Substring(thumbPath.LastIndexOf('\\') + 1);
 
 
                         if (ExternalMedia.LongText.Contains(".wmv") || ExternalMedia.LongText.Contains(".avi"))
                         {
-                            presentationEdited.MovieFile = path1b;
+                            presentationEdited.MovieFile = mediaFileName;
                             presentationEdited.ImageFile = "";
 
                         }
                         else
                         {
                             presentationEdited.MovieFile = "";
-                            presentationEdited.ImageFile = path1b;
+                            presentationEdited.ImageFile = mediaFileName;
 
                         }
 
-                        presentationEdited.ThumbFile = path2b;
+                        presentationEdited.ThumbFile = thumbFileName;
                        
                     }
 
