@@ -360,24 +360,24 @@ namespace AquariumBrowser
 
             if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                String path1 = ofd.FileName;
+                String pickedPath = ofd.FileName;
                 // Only the file name is kept. The picked file is copied into the working folder,
                 // overwriting any file of the same name, and the presentation stores just that
                 // name.
-                String fileName = path1.Substring(path1.LastIndexOf('\\') + 1);
-                String path2 = AQSettings.WorkingFolder + fileName;
+                String fileName = pickedPath.Substring(pickedPath.LastIndexOf('\\') + 1);
+                String copiedPath = AQSettings.WorkingFolder + fileName;
 
                 try
                 {
-                    System.IO.File.Copy(ofd.FileName, path2, true);
+                    System.IO.File.Copy(ofd.FileName, copiedPath, true);
 
 
                     // The copy is checked again before the presentation is changed, so a failed
                     // copy leaves the current media as it was.
-                    if (System.IO.File.Exists(path2))
+                    if (System.IO.File.Exists(copiedPath))
                     {
 
-                        if (path2.Contains(".wmv") || path2.Contains(".avi"))
+                        if (copiedPath.Contains(".wmv") || copiedPath.Contains(".avi"))
                         {
                             presentationEdited.MovieFile = fileName;
                             // The displayed name is lower-cased here while MovieFile keeps the
@@ -389,23 +389,23 @@ namespace AquariumBrowser
 
 
                             //Setting exThumbs, gets the fps from the video to calculate thumbnails
-                            SetExThum(path2); 
+                            SetExThum(copiedPath); 
 
 
 
                             //take 1st thumb by default
-                            string s = path2;
+                            string thumbPath = copiedPath;
                             // The extension is found with Contains/Replace on the full path, so a
                             // folder name containing ".wmv" or ".avi" would also be rewritten.
-                            if (s.Contains(".wmv"))
-                                s = s.Replace(".wmv", "1.jpg");
+                            if (thumbPath.Contains(".wmv"))
+                                thumbPath = thumbPath.Replace(".wmv", "1.jpg");
                             else
-                                s = s.Replace(".avi", "1.jpg");
+                                thumbPath = thumbPath.Replace(".avi", "1.jpg");
                            
 
-                            this.thumbnailFile.LongText = s;
-                            this.thumbnailFile.ToolTip = s;
-                            presentationEdited.ThumbFile = s;
+                            this.thumbnailFile.LongText = thumbPath;
+                            this.thumbnailFile.ToolTip = thumbPath;
+                            presentationEdited.ThumbFile = thumbPath;
                             DisplayPreview();
 
                         }
@@ -417,10 +417,10 @@ namespace AquariumBrowser
 
 
                             // For an image, the image itself becomes the thumbnail.
-                            string t = ExternalMedia.LongText.ToString();
-                            this.thumbnailFile.LongText = t;
-                            this.thumbnailFile.ToolTip = t;
-                            presentationEdited.ThumbFile = t;
+                            string thumbPath = ExternalMedia.LongText.ToString();
+                            this.thumbnailFile.LongText = thumbPath;
+                            this.thumbnailFile.ToolTip = thumbPath;
+                            presentationEdited.ThumbFile = thumbPath;
 
                             DisplayPreview();
                         }
@@ -463,13 +463,13 @@ namespace AquariumBrowser
 
             if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                String path1 = ofd.FileName;
-                String fileName = path1.Substring(path1.LastIndexOf('\\') + 1);
-                String path2 = AQSettings.WorkingFolder + fileName;
+                String pickedPath = ofd.FileName;
+                String fileName = pickedPath.Substring(pickedPath.LastIndexOf('\\') + 1);
+                String copiedPath = AQSettings.WorkingFolder + fileName;
 
                 try
                 {
-                    System.IO.File.Copy(ofd.FileName, path2, true);
+                    System.IO.File.Copy(ofd.FileName, copiedPath, true);
 
                     presentationEdited.ThumbFile = fileName;
                     this.thumbnailFile.LongText = fileName;
