@@ -172,14 +172,14 @@ namespace AquariumBrowser
 
         private UIElement GetHeaderContent()
         {
-            TextBlock patientText = new TextBlock();
-            patientText.FontFamily = new FontFamily("Arial");
-            patientText.FontSize = 28;
-            patientText.HorizontalAlignment = HorizontalAlignment.Center;
-            patientText.Inlines.Add(new Bold(new Run(Resource.RecentReportMenu)));
-            FixedPage.SetLeft(patientText, 170);
-            FixedPage.SetTop(patientText, 40);
-            return patientText;
+            TextBlock titleText = new TextBlock();
+            titleText.FontFamily = new FontFamily("Arial");
+            titleText.FontSize = 28;
+            titleText.HorizontalAlignment = HorizontalAlignment.Center;
+            titleText.Inlines.Add(new Bold(new Run(Resource.RecentReportMenu)));
+            FixedPage.SetLeft(titleText, 170);
+            FixedPage.SetTop(titleText, 40);
+            return titleText;
         }
         private UIElement GetPatientContent()
         {
