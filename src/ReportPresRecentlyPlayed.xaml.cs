@@ -190,34 +190,34 @@ namespace AquariumBrowser
             countPages++;
             thisPage++;
 
-            string s2 = string.Format(Resource.PageOf + " " + countPages.ToString(), thisPage.ToString());
+            string pageText = string.Format(Resource.PageOf + " " + countPages.ToString(), thisPage.ToString());
            
-            string s1 = "";
+            string subtitleText = "";
             if (justCurrentPatient)
             {
-                s1 = Resource.MediaForPatient + " " + AQSettings.PatientLastName + ", " + AQSettings.PatientFirstName;
+                subtitleText = Resource.MediaForPatient + " " + AQSettings.PatientLastName + ", " + AQSettings.PatientFirstName;
                 if (justCurrentEmployee)
                 {
-                    s1 += " " + Resource.MediaBy + " " + employeeName + "\t";
+                    subtitleText += " " + Resource.MediaBy + " " + employeeName + "\t";
                 }
                 else
                 {
-                    s1 += "\t\t";
+                    subtitleText += "\t\t";
                 }
             }
             else if (justCurrentEmployee)
             {
-                s1 = Resource.Media + " " + Resource.MediaBy + " " + employeeName + "\t\t\t";
+                subtitleText = Resource.Media + " " + Resource.MediaBy + " " + employeeName + "\t\t\t";
             }
             else
             {
-                s1 = Resource.AllMediaPlayed + "\t\t\t";
+                subtitleText = Resource.AllMediaPlayed + "\t\t\t";
             }
 
-            s1 = s1 + s2;
+            subtitleText = subtitleText + pageText;
 
             TextBlock textBlock = new TextBlock { FontSize = 20, HorizontalAlignment = HorizontalAlignment.Center };
-            textBlock.Inlines.Add(new Bold(new Run(s1)));
+            textBlock.Inlines.Add(new Bold(new Run(subtitleText)));
             FixedPage.SetLeft(textBlock, 60);
             FixedPage.SetTop(textBlock, 90);
             return textBlock;
