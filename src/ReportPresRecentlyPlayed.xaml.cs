@@ -401,12 +401,12 @@ namespace AquariumBrowser
         {
             if (sender is Hyperlink)
             {
-                Hyperlink successLink = sender as Hyperlink;
+                Hyperlink clickedLink = sender as Hyperlink;
 
                 Presentation p = new Presentation();
                 // The playback request goes to the main window only if the presentation loads from
                 // the stored ID.
-                if (p.Load(new Guid(successLink.Tag.ToString())))
+                if (p.Load(new Guid(clickedLink.Tag.ToString())))
                 {
                     Window1.GetInstance().PlayThisMovie(p);
                 }
