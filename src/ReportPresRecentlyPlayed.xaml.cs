@@ -172,14 +172,14 @@ namespace AquariumBrowser
 
         private UIElement GetHeaderContent()
         {
-            TextBlock patientText = new TextBlock();
-            patientText.FontFamily = new FontFamily("Arial");
-            patientText.FontSize = 28;
-            patientText.HorizontalAlignment = HorizontalAlignment.Center;
-            patientText.Inlines.Add(new Bold(new Run(Resource.RecentReportMenu)));
-            FixedPage.SetLeft(patientText, 170);
-            FixedPage.SetTop(patientText, 40);
-            return patientText;
+            TextBlock titleText = new TextBlock();
+            titleText.FontFamily = new FontFamily("Arial");
+            titleText.FontSize = 28;
+            titleText.HorizontalAlignment = HorizontalAlignment.Center;
+            titleText.Inlines.Add(new Bold(new Run(Resource.RecentReportMenu)));
+            FixedPage.SetLeft(titleText, 170);
+            FixedPage.SetTop(titleText, 40);
+            return titleText;
         }
         private UIElement GetPatientContent()
         {
@@ -190,34 +190,34 @@ namespace AquariumBrowser
             countPages++;
             thisPage++;
 
-            string s2 = string.Format(Resource.PageOf + " " + countPages.ToString(), thisPage.ToString());
+            string pageText = string.Format(Resource.PageOf + " " + countPages.ToString(), thisPage.ToString());
            
-            string s1 = "";
+            string subtitleText = "";
             if (justCurrentPatient)
             {
-                s1 = Resource.MediaForPatient + " " + AQSettings.PatientLastName + ", " + AQSettings.PatientFirstName;
+                subtitleText = Resource.MediaForPatient + " " + AQSettings.PatientLastName + ", " + AQSettings.PatientFirstName;
                 if (justCurrentEmployee)
                 {
-                    s1 += " " + Resource.MediaBy + " " + employeeName + "\t";
+                    subtitleText += " " + Resource.MediaBy + " " + employeeName + "\t";
                 }
                 else
                 {
-                    s1 += "\t\t";
+                    subtitleText += "\t\t";
                 }
             }
             else if (justCurrentEmployee)
             {
-                s1 = Resource.Media + " " + Resource.MediaBy + " " + employeeName + "\t\t\t";
+                subtitleText = Resource.Media + " " + Resource.MediaBy + " " + employeeName + "\t\t\t";
             }
             else
             {
-                s1 = Resource.AllMediaPlayed + "\t\t\t";
+                subtitleText = Resource.AllMediaPlayed + "\t\t\t";
             }
 
-            s1 = s1 + s2;
+            subtitleText = subtitleText + pageText;
 
             TextBlock textBlock = new TextBlock { FontSize = 20, HorizontalAlignment = HorizontalAlignment.Center };
-            textBlock.Inlines.Add(new Bold(new Run(s1)));
+            textBlock.Inlines.Add(new Bold(new Run(subtitleText)));
             FixedPage.SetLeft(textBlock, 60);
             FixedPage.SetTop(textBlock, 90);
             return textBlock;
@@ -401,12 +401,12 @@ namespace AquariumBrowser
         {
             if (sender is Hyperlink)
             {
-                Hyperlink successLink = sender as Hyperlink;
+                Hyperlink clickedLink = sender as Hyperlink;
 
                 Presentation p = new Presentation();
                 // The playback request goes to the main window only if the presentation loads from
                 // the stored ID.
-                if (p.Load(new Guid(successLink.Tag.ToString())))
+                if (p.Load(new Guid(clickedLink.Tag.ToString())))
                 {
                     Window1.GetInstance().PlayThisMovie(p);
                 }
