@@ -201,7 +201,7 @@ namespace AquariumBrowser
             {
                 int success = 1, hInet, hFtp;
                 bool more = true;
-                uint bytesRead = 0, i = 0, read = 0;
+                uint bytesRead = 0, fileSizeHigh = 0, fileSize = 0;
                 byte[] buf = new byte[512];
 
                 // iterate through the list of files; verify file size
@@ -238,7 +238,7 @@ namespace AquariumBrowser
                         File.SetAttributes(TEMPDir, System.IO.FileAttributes.Normal);
 
                         FileStream outFile = new FileStream(LocalDownloadedName, FileMode.Create, FileAccess.Write);
-                        BinaryWriter fileStream = new BinaryWriter(outFile);
+                        BinaryWriter fileWriter = new BinaryWriter(outFile);
 
                         progDlg.Text = AQ.Utility.Resources.Resource.LoadingUpdate.ToString() + " " + fileCounter + " of " + totalFiles;
 
@@ -246,9 +246,9 @@ namespace AquariumBrowser
                         progDlg.ProgressText.Text = filename;
 
                         // initialize progress bar
-                        read = Updater.FtpGetFileSize(hFile, out i);
+                        fileSize = Updater.FtpGetFileSize(hFile, out fileSizeHigh);
                         progDlg.progBar.Minimum = 0;
-                        progDlg.progBar.Maximum = (int)(read / 128);
+                        progDlg.progBar.Maximum = (int)(fileSize / 128);
                         progDlg.progBar.Step = 4;
                         progDlg.progBar.Value = 0;
                         if (!progDlg.Visible)
@@ -263,8 +263,8 @@ namespace AquariumBrowser
                             more = Updater.InternetReadFile(hFile, buf, 512, out bytesRead);
                             if (bytesRead == 0) more = false;
                             bytesDownloadedSession += bytesRead;
-                            if (bytesRead < 512) fileStream.Write(buf, 0, (int)bytesRead);
-                            else fileStream.Write(buf);
+                            if (bytesRead < 512) fileWriter.Write(buf, 0, (int)bytesRead);
+                            else fileWriter.Write(buf);
 
                             progDlg.progBar.PerformStep();
                             Application.DoEvents();
@@ -272,13 +272,13 @@ namespace AquariumBrowser
                         progDlg.Hide();
 
                         // close the file streams
-                        fileStream.Close();
+                        fileWriter.Close();
                         outFile.Close();
                         fileCounter++;
                     }
 
                     // compare file sizes, for an additional method of confirmation
-                    if (read != bytesDownloadedSession)
+                    if (fileSize != bytesDownloadedSession)
                         confirmDownload = false;
 
                     InternetCloseHandle(hFile);
