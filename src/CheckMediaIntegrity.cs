@@ -92,7 +92,7 @@ namespace AquariumBrowser
                         // Stays 0 when the header is absent or unparsable, so a non-empty local
                         // file then counts as missing. The comparison is in bytes; /1024 affects
                         // only the log line.
-                        int contentLengthK = 0;
+                        int serverLength = 0;
 
                         // to speed this up, just get the tamanho
                         HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(sUrl);
@@ -105,12 +105,12 @@ namespace AquariumBrowser
                             int contentLength;
                             if (int.TryParse(webResponse.Headers.Get("Content-Length"), out contentLength))
                             {
-                                contentLengthK = contentLength;
+                                serverLength = contentLength;
                             }
                         }
-                        System.Console.WriteLine(Resource.FileLength, sUrl, contentLengthK / 1024);
+                        System.Console.WriteLine(Resource.FileLength, sUrl, serverLength / 1024);
 
-                        if (localLength != contentLengthK)
+                        if (localLength != serverLength)
                         {
                             DolphinSettings.AddMissingMedia(intro.MediaFileName + suffix);
                         }
@@ -135,7 +135,7 @@ namespace AquariumBrowser
                             sUrl += suffix;
 
                             System.Console.WriteLine("{0} {1}", Resource.CheckingFileSize, sUrl);
-                            int contentLengthK = 0;
+                            int serverLength = 0;
 
                             // to speed this up, just get the tamanho
                             HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(sUrl);
@@ -146,12 +146,12 @@ namespace AquariumBrowser
                                 int contentLength;
                                 if (int.TryParse(webResponse.Headers.Get("Content-Length"), out contentLength))
                                 {
-                                    contentLengthK = contentLength;
+                                    serverLength = contentLength;
                                 }
                             }
-                            System.Console.WriteLine(Resource.FileLength, sUrl, contentLengthK / 1024);
+                            System.Console.WriteLine(Resource.FileLength, sUrl, serverLength / 1024);
 
-                            if (localLength != contentLengthK)
+                            if (localLength != serverLength)
                             {
                                 DolphinSettings.AddMissingMedia(intro.MediaFileName + suffix);
                             }
@@ -181,7 +181,7 @@ namespace AquariumBrowser
                         string sUrl = string.Format("http://updates.aquarium-media.example/AQWinMedia/{0}", intro.ThumbFileName);
 
                         System.Console.WriteLine("checking File size for " + sUrl);
-                        int contentLengthK = 0;
+                        int serverLength = 0;
 
                         // to speed this up, just get the tamanho
                         HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(sUrl);
@@ -192,12 +192,12 @@ namespace AquariumBrowser
                             int contentLength;
                             if (int.TryParse(webResponse.Headers.Get("Content-Length"), out contentLength))
                             {
-                                contentLengthK = contentLength;
+                                serverLength = contentLength;
                             }
                         }
-                        System.Console.WriteLine("File {0} length is {1} Kbytes", sUrl, contentLengthK / 1024);
+                        System.Console.WriteLine("File {0} length is {1} Kbytes", sUrl, serverLength / 1024);
 
-                        if (localLength != contentLengthK)
+                        if (localLength != serverLength)
                         {
                             DolphinSettings.AddMissingMedia(intro.ThumbFileName);
                         }
