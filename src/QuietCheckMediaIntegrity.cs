@@ -55,7 +55,7 @@ namespace AquariumBrowser
                     // Presentations with VisibleIsMovie set are requested with the ".daj"
                     // extension and all others with ".daq". The same suffix is used for the queued
                     // download name.
-                    string checkServer = ".daq"; if (p.VisibleIsMovie != 0) checkServer = ".daj";
+                    string suffix = ".daq"; if (p.VisibleIsMovie != 0) suffix = ".daj";
                    //##online check fileSize
                         if (!File.Exists(fileName + "._downloaded_")) //no downlading file inside case.
                         {
@@ -64,7 +64,7 @@ namespace AquariumBrowser
                                 FileInfo fi = new FileInfo(fileName);
                                 long fileSizeLocal = fi.Length;
 
-                                string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName + checkServer;
+                                string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName + suffix;
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 // If Content-Length is absent or does not parse, the server size
                                 // stays 0. Any non-empty local file is then queued again.
@@ -88,13 +88,13 @@ namespace AquariumBrowser
                                 if (fileSizeLocal != fileSizeServer)
                                 {
                                     //add to download lists
-                                    DolphinSettings.AddMissingMedia(p.MediaFileName + checkServer);
+                                    DolphinSettings.AddMissingMedia(p.MediaFileName + suffix);
                                 }
                              }
                             else
                             {
                                 //where not to download
-                                DolphinSettings.AddMissingMedia(p.MediaFileName + checkServer);
+                                DolphinSettings.AddMissingMedia(p.MediaFileName + suffix);
                             }
                         }
                    
@@ -106,7 +106,7 @@ namespace AquariumBrowser
                         // separately. Replace affects every "daq" in the path, not only the
                         // extension.
                         fileName = fileName.Replace("daq", "wma");
-                        checkServer = ".wma";
+                        suffix = ".wma";
                         if (!File.Exists(fileName + "._downloaded_")) //no downlading file inside case.
                         {
                             if (File.Exists(fileName))
@@ -116,7 +116,7 @@ namespace AquariumBrowser
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName;
                                 string fileTempExport = System.IO.Path.GetTempFileName();
                                 File.Delete(fileTempExport);
-                                fileServer += checkServer;
+                                fileServer += suffix;
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 int fileSizeServer = 0;
                                 WebRequest mywebRequest = HttpWebRequest.Create(fileServer);
@@ -134,13 +134,13 @@ namespace AquariumBrowser
                                 if (fileSizeLocal != fileSizeServer)
                                 {
                                     //add to download lists
-                                    DolphinSettings.AddMissingMedia(p.MediaFileName + checkServer);
+                                    DolphinSettings.AddMissingMedia(p.MediaFileName + suffix);
                                 }
                             }
                             else
                             {
                                 //where not to download
-                                DolphinSettings.AddMissingMedia(p.MediaFileName + checkServer);
+                                DolphinSettings.AddMissingMedia(p.MediaFileName + suffix);
                             }
                         }
                       
