@@ -216,9 +216,9 @@ namespace AquariumBrowser
                     }
 					Byte[] Contents = new Byte[si.FileSize];
 					
-					using (BinaryReader bwSource = new BinaryReader(File.OpenRead(si.SourceFileName)))
+					using (BinaryReader brSource = new BinaryReader(File.OpenRead(si.SourceFileName)))
 					{
-						int ret = bwSource.Read(Contents, 0, (int)si.FileSize);
+						int ret = brSource.Read(Contents, 0, (int)si.FileSize);
 					}
 					
 					// An empty file is sent as one zero byte.
