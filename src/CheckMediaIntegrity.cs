@@ -82,8 +82,7 @@ namespace AquariumBrowser
 
                     if (File.Exists(FilePath))
                     {
-                        FileInfo fi = new FileInfo(FilePath);
-                        long localLength = fi.Length;
+                        long localLength = new FileInfo(FilePath).Length;
 
                         string sUrl = string.Format("http://updates.aquarium-media.example/AQWinMedia/{0}", intro.MediaFileName);
                         sUrl += suffix;
@@ -128,8 +127,7 @@ namespace AquariumBrowser
                         suffix = ".wma";
                         if (File.Exists(FilePath))
                         {
-                            FileInfo fi = new FileInfo(FilePath);
-                            long localLength = fi.Length;
+                            long localLength = new FileInfo(FilePath).Length;
 
                             string sUrl = string.Format("http://updates.aquarium-media.example/AQWinMedia/{0}", intro.MediaFileName);
                             sUrl += suffix;
@@ -175,8 +173,7 @@ namespace AquariumBrowser
 
                     if (File.Exists(FilePath))
                     {
-                        FileInfo fi = new FileInfo(FilePath);
-                        long localLength = fi.Length;
+                        long localLength = new FileInfo(FilePath).Length;
 
                         string sUrl = string.Format("http://updates.aquarium-media.example/AQWinMedia/{0}", intro.ThumbFileName);
 

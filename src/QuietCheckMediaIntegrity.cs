@@ -61,8 +61,7 @@ namespace AquariumBrowser
                         {
                             if (File.Exists(fileName))
                             {
-                                FileInfo fi = new FileInfo(fileName);
-                                long fileSizeLocal = fi.Length;
+                                long fileSizeLocal = new FileInfo(fileName).Length;
 
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName + suffix;
                                 System.Console.WriteLine("checking File size for " + fileServer);
@@ -111,8 +110,7 @@ namespace AquariumBrowser
                         {
                             if (File.Exists(fileName))
                             {
-                                FileInfo fi = new FileInfo(fileName);
-                                long fileSizeLocal = fi.Length;
+                                long fileSizeLocal = new FileInfo(fileName).Length;
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName;
                                 string fileTempExport = System.IO.Path.GetTempFileName();
                                 File.Delete(fileTempExport);
@@ -155,8 +153,7 @@ namespace AquariumBrowser
                         { 
                         if (File.Exists(fileName))
                             {
-                                FileInfo fi = new FileInfo(fileName);
-                                long fileSizeLocal = fi.Length;
+                                long fileSizeLocal = new FileInfo(fileName).Length;
                                  
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.ThumbFileName;
                                 string fileTempExport = System.IO.Path.GetTempFileName();
