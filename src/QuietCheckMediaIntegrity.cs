@@ -112,8 +112,7 @@ namespace AquariumBrowser
                             {
                                 long fileSizeLocal = new FileInfo(fileName).Length;
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName;
-                                string fileTempExport = System.IO.Path.GetTempFileName();
-                                File.Delete(fileTempExport);
+                                File.Delete(System.IO.Path.GetTempFileName());
                                 fileServer += suffix;
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 int fileSizeServer = 0;
@@ -156,8 +155,7 @@ namespace AquariumBrowser
                                 long fileSizeLocal = new FileInfo(fileName).Length;
                                  
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.ThumbFileName;
-                                string fileTempExport = System.IO.Path.GetTempFileName();
-                                File.Delete(fileTempExport);
+                                File.Delete(System.IO.Path.GetTempFileName());
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 int fileSizeServer = 0;
                                 WebRequest mywebRequest = HttpWebRequest.Create(fileServer);
