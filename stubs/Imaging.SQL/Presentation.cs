@@ -250,11 +250,11 @@ namespace Imaging.SQL
                 new SqlParameter("@timepoint", (object)Timepoint ?? DBNull.Value),
                 new SqlParameter("@imageType", (object)DolImageType ?? DBNull.Value),
                 new SqlParameter("@id", id),
-                new SqlParameter("@label", (object)Label ?? ""),
-                new SqlParameter("@keywords", (object)Keywords ?? ""),
-                new SqlParameter("@movie", (object)MovieFileRaw ?? ""),
-                new SqlParameter("@thumb", (object)ThumbFileName ?? ""),
-                new SqlParameter("@image", (object)_imageFile ?? ""),
+                new SqlParameter("@label", Label ?? ""),
+                new SqlParameter("@keywords", Keywords ?? ""),
+                new SqlParameter("@movie", MovieFileRaw ?? ""),
+                new SqlParameter("@thumb", ThumbFileName ?? ""),
+                new SqlParameter("@image", _imageFile ?? ""),
                 new SqlParameter("@external", (byte)(IsExternal ? 1 : 0)),
                 new SqlParameter("@duration", Duration)) > 0;
             if (done)
@@ -273,11 +273,11 @@ namespace Imaging.SQL
                 "UPDATE AquariumPresentation SET presDescription = @label, presKeywords = @keywords, presMovieFile = @movie, "
                 + "presThumbFile = @thumb, presImageFile = @image, presDuration = @duration WHERE presID = @id",
                 new SqlParameter("@id", (object)ID ?? DBNull.Value),
-                new SqlParameter("@label", (object)Label ?? ""),
-                new SqlParameter("@keywords", (object)Keywords ?? ""),
-                new SqlParameter("@movie", (object)MovieFileRaw ?? ""),
-                new SqlParameter("@thumb", (object)ThumbFileName ?? ""),
-                new SqlParameter("@image", (object)_imageFile ?? ""),
+                new SqlParameter("@label", Label ?? ""),
+                new SqlParameter("@keywords", Keywords ?? ""),
+                new SqlParameter("@movie", MovieFileRaw ?? ""),
+                new SqlParameter("@thumb", ThumbFileName ?? ""),
+                new SqlParameter("@image", _imageFile ?? ""),
                 new SqlParameter("@duration", Duration)) > 0;
         }
 
