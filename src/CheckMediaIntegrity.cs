@@ -82,8 +82,7 @@ namespace AquariumBrowser
 
                     if (File.Exists(FilePath))
                     {
-                        FileInfo fi = new FileInfo(FilePath);
-                        long localLength = fi.Length;
+                        long localLength = new FileInfo(FilePath).Length;
 
                         string sUrl = string.Format("http://updates.aquarium-media.example/AQWinMedia/{0}", intro.MediaFileName);
                         sUrl += suffix;
@@ -92,7 +91,7 @@ namespace AquariumBrowser
                         // Stays 0 when the header is absent or unparsable, so a non-empty local
                         // file then counts as missing. The comparison is in bytes; /1024 affects
                         // only the log line.
-                        int contentLengthK = 0;
+                        int serverLength = 0;
 
                         // to speed this up, just get the tamanho
                         HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(sUrl);
@@ -105,12 +104,12 @@ namespace AquariumBrowser
                             int contentLength;
                             if (int.TryParse(webResponse.Headers.Get("Content-Length"), out contentLength))
                             {
-                                contentLengthK = contentLength;
+                                serverLength = contentLength;
                             }
                         }
-                        System.Console.WriteLine(Resource.FileLength, sUrl, contentLengthK / 1024);
+                        System.Console.WriteLine(Resource.FileLength, sUrl, serverLength / 1024);
 
-                        if (localLength != contentLengthK)
+                        if (localLength != serverLength)
                         {
                             DolphinSettings.AddMissingMedia(intro.MediaFileName + suffix);
                         }
@@ -128,14 +127,13 @@ namespace AquariumBrowser
                         suffix = ".wma";
                         if (File.Exists(FilePath))
                         {
-                            FileInfo fi = new FileInfo(FilePath);
-                            long localLength = fi.Length;
+                            long localLength = new FileInfo(FilePath).Length;
 
                             string sUrl = string.Format("http://updates.aquarium-media.example/AQWinMedia/{0}", intro.MediaFileName);
                             sUrl += suffix;
 
                             System.Console.WriteLine("{0} {1}", Resource.CheckingFileSize, sUrl);
-                            int contentLengthK = 0;
+                            int serverLength = 0;
 
                             // to speed this up, just get the tamanho
                             HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(sUrl);
@@ -146,12 +144,12 @@ namespace AquariumBrowser
                                 int contentLength;
                                 if (int.TryParse(webResponse.Headers.Get("Content-Length"), out contentLength))
                                 {
-                                    contentLengthK = contentLength;
+                                    serverLength = contentLength;
                                 }
                             }
-                            System.Console.WriteLine(Resource.FileLength, sUrl, contentLengthK / 1024);
+                            System.Console.WriteLine(Resource.FileLength, sUrl, serverLength / 1024);
 
-                            if (localLength != contentLengthK)
+                            if (localLength != serverLength)
                             {
                                 DolphinSettings.AddMissingMedia(intro.MediaFileName + suffix);
                             }
@@ -175,13 +173,12 @@ namespace AquariumBrowser
 
                     if (File.Exists(FilePath))
                     {
-                        FileInfo fi = new FileInfo(FilePath);
-                        long localLength = fi.Length;
+                        long localLength = new FileInfo(FilePath).Length;
 
                         string sUrl = string.Format("http://updates.aquarium-media.example/AQWinMedia/{0}", intro.ThumbFileName);
 
                         System.Console.WriteLine("checking File size for " + sUrl);
-                        int contentLengthK = 0;
+                        int serverLength = 0;
 
                         // to speed this up, just get the tamanho
                         HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(sUrl);
@@ -192,12 +189,12 @@ namespace AquariumBrowser
                             int contentLength;
                             if (int.TryParse(webResponse.Headers.Get("Content-Length"), out contentLength))
                             {
-                                contentLengthK = contentLength;
+                                serverLength = contentLength;
                             }
                         }
-                        System.Console.WriteLine("File {0} length is {1} Kbytes", sUrl, contentLengthK / 1024);
+                        System.Console.WriteLine("File {0} length is {1} Kbytes", sUrl, serverLength / 1024);
 
-                        if (localLength != contentLengthK)
+                        if (localLength != serverLength)
                         {
                             DolphinSettings.AddMissingMedia(intro.ThumbFileName);
                         }
