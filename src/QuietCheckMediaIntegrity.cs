@@ -112,7 +112,6 @@ namespace AquariumBrowser
                             {
                                 long fileSizeLocal = new FileInfo(fileName).Length;
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.MediaFileName;
-                                File.Delete(System.IO.Path.GetTempFileName());
                                 fileServer += suffix;
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 int fileSizeServer = 0;
@@ -155,7 +154,6 @@ namespace AquariumBrowser
                                 long fileSizeLocal = new FileInfo(fileName).Length;
                                  
                                 string fileServer = "http://updates.vendor.example/AQWinMedia/" + p.ThumbFileName;
-                                File.Delete(System.IO.Path.GetTempFileName());
                                 System.Console.WriteLine("checking File size for " + fileServer);
                                 int fileSizeServer = 0;
                                 WebRequest mywebRequest = HttpWebRequest.Create(fileServer);
