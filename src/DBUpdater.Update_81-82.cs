@@ -126,16 +126,12 @@ namespace AquariumBrowser
             query.Append("IF NOT EXISTS (SELECT * FROM AquariumTreatPresentation WHERE treatID = @treatID AND presID = @presID)\nBEGIN\n");
             query.Append("INSERT INTO AquariumTreatPresentation (tpresID, treatID, presID) VALUES (NEWID(), @treatID, @presID)\nEND\nEND\n");
 
-            // Touching the category row once makes the batch report at least one row on success.
-            query.Append("UPDATE AquariumTreatment SET treatName = treatName WHERE treatID = @treatID\n");
-
             // The generated SQL has no user input in it; every name is a fixed literal, so adding
             // a name that contains a single quote needs it doubled to keep the batch valid.
             dbConnection conn = new dbConnection();
-            // ExecuteCommand's return is treated as a row count: the version advances only when
-            // the batch reports more than zero. The closing UPDATE on the category row keeps that
-            // count above zero even when no link is inserted.
-            if (conn.ExecuteCommand(query.ToString()) > 0)
+            // ExecuteCommand returns -1 only for a failed batch, so a count of zero, where every
+            // link already exists or no listed presentation is present, still records the version.
+            if (conn.ExecuteCommand(query.ToString()) >= 0)
             {
                 // The version string is written only after this step's batch succeeds, so steps
                 // are expected to run in ascending order, each on top of the previous one.
@@ -185,13 +181,10 @@ namespace AquariumBrowser
             // deleted.
             query.Append("DELETE FROM AquariumDiagPresentation WHERE presID = @presID\n");
             query.Append("DELETE FROM AquariumTreatPresentation WHERE presID = @presID\nEND\n");
-            // Touching the category row once makes the batch report at least one row on success.
-            query.Append("UPDATE AquariumTreatment SET treatName = treatName WHERE treatID = @treatID\n");
             
             dbConnection conn = new dbConnection();
-            // Same rule as Update_81: the closing UPDATE on the category row keeps the reported
-            // count above zero whenever the batch succeeds.
-            if (conn.ExecuteCommand(query.ToString()) > 0)
+            // Same rule as Update_81: only a failed batch leaves the version unchanged.
+            if (conn.ExecuteCommand(query.ToString()) >= 0)
             {
                 SetDBVersion("82");
             }
