@@ -9,8 +9,8 @@ namespace AquariumBrowser
     {
         /// <summary>
         /// Each Update_N sends its statements as one batch and records version N only if the batch
-        /// reports more than zero affected rows; otherwise UpdateError is set and the version stays
-        /// unchanged.
+        /// reports more than zero affected rows (Update_52 and Update_54: only if it did not fail);
+        /// otherwise UpdateError is set and the version stays unchanged.
         /// </summary>
         public void Update_51()
         {
@@ -37,12 +37,12 @@ namespace AquariumBrowser
         public void Update_52()
         {
             StringBuilder sb = new StringBuilder(1024 * 1000);
-            // If no row has a null presDolphinImage, zero rows are affected and this step is
-            // flagged as an error even though the data is already as intended.
+            // If no row has a null presDolphinImage, zero rows are affected and the data is
+            // already as intended, so any batch that did not fail passes.
             sb.Append("UPDATE AquariumPresentation SET presDolphinImage = 0 WHERE presDolphinImage IS NULL\n");
 
             dbConnection conn = new dbConnection();
-            if (conn.ExecuteCommand(sb.ToString()) > 0)
+            if (conn.ExecuteCommand(sb.ToString()) >= 0)
             {
                 this.SetDBVersion("52");
             }
@@ -78,7 +78,7 @@ namespace AquariumBrowser
             sb.Append("UPDATE AquariumPresentation SET presHidden = 0 WHERE presHidden IS NULL\n");
 
             dbConnection conn = new dbConnection();
-            if (conn.ExecuteCommand(sb.ToString()) > 0)
+            if (conn.ExecuteCommand(sb.ToString()) >= 0)
             {
                 this.SetDBVersion("54");
             }
