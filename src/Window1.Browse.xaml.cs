@@ -44,13 +44,6 @@ namespace AquariumBrowser
 
             StartBITSThread();
 
-            if (IsSearch)
-            {
-                // Command-line selection runs right after the splash closes, before the
-                // configuration and license checks, which may still close the window.
-                AutoSelect(SearchString, PlaylistString, DiagString, TreatString);
-            }
-
             if (DisplayHelp)
             {
                 string sMsg = "";
@@ -225,6 +218,13 @@ namespace AquariumBrowser
                     else
                         PlayListListView.SelectedValue = libName;
                 }
+            }
+
+            if (IsSearch)
+            {
+                // Command-line selection runs after the default list and playlist selections
+                // above, so it is the one that stays.
+                AutoSelect(SearchString, PlaylistString, DiagString, TreatString);
             }
 
             // The worker starts only after the list selections are set. Its argument is a fixed
